@@ -34,11 +34,11 @@ namespace TorviRix
 
 		private readonly string prioritySettingsKey = "JalneRia.PrioritySettingsKey";
 
-		private CalviRa.LanguageInfo language = null;
+		private AbFlexTrans.LanguageInfo language = null;
 		private string langSpecificDescription;
 		private string langFireButton;
 
-		private ZenviRio.SettingsKeeper settingsKeeper = null;
+		private AbSettingsKeeper.SettingsKeeper settingsKeeper = null;
 		private string schedulerSettingsKey = null;
 
 		// recurrence info
@@ -195,7 +195,7 @@ namespace TorviRix
 			btnWelcomeNext.Text = langFireButton;
 		}
 
-		public void InitializeScheduler (string applicationPath, string taskName, string argument, CalviRa.LanguageInfo language, string langSpecificDescription, string langFireButton, List<string> driveLetters)
+		public void InitializeScheduler (string applicationPath, string taskName, string argument, AbFlexTrans.LanguageInfo language, string langSpecificDescription, string langFireButton, List<string> driveLetters)
 		{
 			this.language = language;
 			this.langSpecificDescription = langSpecificDescription;
@@ -225,7 +225,7 @@ namespace TorviRix
 			logonScheduleTask = new ScheduleTask (applicationPath, taskName, argument);
 		}
 
-		public void EnableSettingsKeeper (ZenviRio.SettingsKeeper settingsKeeper, string schedulerSettingsKey)
+		public void EnableSettingsKeeper (AbSettingsKeeper.SettingsKeeper settingsKeeper, string schedulerSettingsKey)
 		{
 			this.settingsKeeper = settingsKeeper;
 			this.schedulerSettingsKey = schedulerSettingsKey;

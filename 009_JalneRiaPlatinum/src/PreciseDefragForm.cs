@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using CalviRa;
+using AbFlexTrans;
 using JalneRia.Commons;
 using System.Collections.Generic;
 

@@ -1,0 +1,43 @@
+// Stand-in for the maker's AbCommons library: the licence edition enum and the URL opener.
+using System;
+using System.Diagnostics;
+
+namespace AbCommons.Enums
+{
+    public enum LicenseTypeEnum
+    {
+        Free,
+        FreeVersion,
+        Full,
+        ProVersion,
+        Professional,
+        Ultimate,
+        AlphaMonitor,
+        AlphaMonitorLite,
+        MANUAL,
+        LICENSE_FREE,
+        LICENSE_GOLD,
+        LICENSE_CONSUMER_RENAMING,
+        LICENSE_PERSONAL_CARING,
+        LICENSE_PERSONAL_DEFRAG
+    }
+}
+
+namespace AbCommons.Internet
+{
+    public static class InternetTools
+    {
+        /// <summary>Hands the address to the desktop's opener (the browser or the mail program).</summary>
+        public static void OpenURL(string url)
+        {
+            try
+            {
+                Process.Start(url);
+            }
+            catch (Exception ex)
+            {
+                Trace.WriteLine("No program opens " + url + ": " + ex.Message);
+            }
+        }
+    }
+}

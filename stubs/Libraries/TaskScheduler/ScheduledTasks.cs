@@ -1,0 +1,109 @@
+// Stand-in for the task scheduler library (Windows' Task Scheduler 1.0 API). The scheduled
+// tasks are kept as files "<name>.task" in the folder TaskScheduler of the local application
+// data, so that they outlive the program; nothing here starts them.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Xml.Serialization;
+
+namespace TaskScheduler
+{
+    public class ScheduledTasks : IDisposable
+    {
+        public static string Folder => Path.Combine(
+            Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "TaskScheduler");
+
+        internal static string FileOf(string name) => Path.Combine(Folder, name + ".task");
+
+        /// <summary>The stored task of that name, or null where there is none.</summary>
+        public Task OpenTask(string name)
+        {
+            if (!File.Exists(FileOf(name)))
+            {
+                return null;
+            }
+            using (var stream = File.OpenRead(FileOf(name)))
+            {
+                var task = (Task)new XmlSerializer(typeof(Task)).Deserialize(stream);
+                task.Name = name;
+                return task;
+            }
+        }
+
+        /// <summary>A new task of that name, stored on Save; ArgumentException where one exists.</summary>
+        public Task CreateTask(string name)
+        {
+            if (File.Exists(FileOf(name)))
+            {
+                throw new ArgumentException("The task " + name + " already exists.", nameof(name));
+            }
+            return new Task { Name = name };
+        }
+
+        public bool DeleteTask(string name)
+        {
+            bool exists = File.Exists(FileOf(name));
+            File.Delete(FileOf(name));
+            return exists;
+        }
+
+        public void Dispose()
+        {
+        }
+    }
+
+    [Flags]
+    public enum TaskFlags
+    {
+        RunOnlyIfLoggedOn = 0x2000
+    }
+
+    public class Task
+    {
+        [XmlIgnore]
+        public string Name { get; set; }
+
+        public string ApplicationName { get; set; } = string.Empty;
+
+        public string Parameters { get; set; } = string.Empty;
+
+        public TaskFlags Flags { get; set; }
+
+        public int IdleWaitMinutes { get; set; }
+
+        public ProcessPriorityClass Priority { get; set; } = ProcessPriorityClass.Normal;
+
+        public string AccountName { get; set; }
+
+        public List<Trigger> Triggers { get; set; } = new List<Trigger>();
+
+        public void SetAccountInformation(string accountName, string password)
+        {
+            AccountName = accountName;
+        }
+
+        public void Save()
+        {
+            Directory.CreateDirectory(ScheduledTasks.Folder);
+            using (var stream = File.Create(ScheduledTasks.FileOf(Name)))
+            {
+                new XmlSerializer(typeof(Task)).Serialize(stream, this);
+            }
+        }
+
+        public void Close()
+        {
+        }
+    }
+
+    [XmlInclude(typeof(OnLogonTrigger))]
+    public abstract class Trigger
+    {
+    }
+
+    /// <summary>Runs the task when the user logs on.</summary>
+    public class OnLogonTrigger : Trigger
+    {
+    }
+}
