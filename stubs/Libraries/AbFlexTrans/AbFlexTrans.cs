@@ -14,7 +14,7 @@ namespace AbFlexTrans
     {
         public AbFlexTrans()
         {
-            string folder = Path.Combine(Path.GetDirectoryName(typeof(AbFlexTrans).Assembly.Location), "Languages");
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Languages");
             AllLanguages = Directory.Exists(folder)
                 ? Directory.GetFiles(folder, "*.lng").OrderBy(f => f).Select(f => new LanguageInfo(f)).ToList()
                 : new List<LanguageInfo>();
