@@ -462,6 +462,7 @@ namespace TorviRix
 				else
 				{
 					MessageBox.Show (this, validationArgs.ErrorMessage, System.Windows.Forms.Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Question);
+					return;
 				}
 
 				// The checkbox caption says not to start on batteries, and it is checked by

@@ -187,7 +187,7 @@ namespace DevExpress.XtraScheduler.UI
             Row(2, new Label { Text = "Recur every" }, weeks, new Label { Text = "week(s) on:" });
             for (int day = 0; day < 7; day++)
             {
-                dayBoxes[day] = new CheckBox { Text = CultureInfo.CurrentCulture.DateTimeFormat.DayNames[day], Width = 104 };
+                dayBoxes[day] = new CheckBox { Text = CultureInfo.CurrentCulture.DateTimeFormat.DayNames[day], AutoSize = true };
                 dayBoxes[day].CheckedChanged += (s, e) => Edit(r => r.WeekDays = CheckedDays());
                 Controls.Add(dayBoxes[day]);
             }

@@ -56,7 +56,20 @@ namespace TaskScheduler
     [Flags]
     public enum TaskFlags
     {
+        DontStartIfOnBatteries = 0x40,
         RunOnlyIfLoggedOn = 0x2000
+    }
+
+    [Flags]
+    public enum DaysOfTheWeek
+    {
+        Sunday = 1,
+        Monday = 2,
+        Tuesday = 4,
+        Wednesday = 8,
+        Thursday = 16,
+        Friday = 32,
+        Saturday = 64
     }
 
     public class Task
@@ -98,8 +111,43 @@ namespace TaskScheduler
     }
 
     [XmlInclude(typeof(OnLogonTrigger))]
+    [XmlInclude(typeof(DailyTrigger))]
+    [XmlInclude(typeof(WeeklyTrigger))]
+    [XmlInclude(typeof(MonthlyTrigger))]
     public abstract class Trigger
     {
+    }
+
+    /// <summary>A trigger that fires at a time of day, counted from its first day.</summary>
+    public abstract class StartableTrigger : Trigger
+    {
+        public DateTime BeginDate { get; set; }
+
+        public short StartHour { get; set; }
+
+        public short StartMinute { get; set; }
+    }
+
+    /// <summary>Runs the task every DaysInterval days.</summary>
+    public class DailyTrigger : StartableTrigger
+    {
+        public short DaysInterval { get; set; } = 1;
+    }
+
+    /// <summary>Runs the task on the given days of every WeeksInterval-th week.</summary>
+    public class WeeklyTrigger : StartableTrigger
+    {
+        public DaysOfTheWeek WeekDays { get; set; }
+
+        public short WeeksInterval { get; set; } = 1;
+    }
+
+    /// <summary>Runs the task on day Day of every MonthsInterval-th month.</summary>
+    public class MonthlyTrigger : StartableTrigger
+    {
+        public int Day { get; set; } = 1;
+
+        public short MonthsInterval { get; set; } = 1;
     }
 
     /// <summary>Runs the task when the user logs on.</summary>
