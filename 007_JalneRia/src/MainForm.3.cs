@@ -17,7 +17,6 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraLayout;
 using log4net;
 using Win32_API;
-using SfDefrag;
 
 using JalneRia.Commons;
 using JalneRia.Defragmentation;
@@ -25,15 +24,10 @@ using JalneRia.Defragmentation.Types;
 using JalneRia.GUI;
 using JalneRia.GUI.DefragTaskManagerControl;
 using JalneRia.GUI.DefragWizardControls;
-using JalneRia.GUI.SqueezingControls;
-using JalneRia.GUI.SkinSelect;
 using JalneRia.InfoForms;
-using JalneRia.ImageRes;
-using JalneRia.IOCompTest;
-using JalneRia.IOCompTest.Reports;
 using AbNewsletterAbo;
 
-using Abelssoft.Plugins.FolderVisualizer;
+using Obrotia.Plugins.FolderVisualizer;
 
 using JalneRia.DefragCore;
 using JalneRia.PremiumComponentInterfaces;
@@ -45,7 +39,6 @@ using JalneRia.Exceptions;
 
 using JalneRia.Notifications;
 using AbUpdateBugReporter;
-using JalneRia.SDD_IntegrityVerificationTest;
 
 
 namespace JalneRia
@@ -65,7 +58,7 @@ namespace JalneRia
             if (JetVersion.shuttingDown)
                 return;
 
-            if (DefragSuggestion.Suggestion.TypeKind == Commons.Notifications.SuggestionTypeEnum.FREE)
+            if (DefragSuggestion.Suggestion.TypeKind == AbCommons.Enums.LicenseTypeEnum.FREE)
             {
                 try
                 {
@@ -78,8 +71,8 @@ namespace JalneRia
                 return;
             }
 
-            if ((DefragSuggestion.Suggestion.TypeKind == Commons.Notifications.SuggestionTypeEnum.FULL && JetVersion.IsForZalneTia) ||
-                DefragSuggestion.Suggestion.TypeKind == Commons.Notifications.SuggestionTypeEnum.PREMIUM)
+            if ((DefragSuggestion.Suggestion.TypeKind == AbCommons.Enums.LicenseTypeEnum.FULL && JetVersion.IsForZalneTia) ||
+                DefragSuggestion.Suggestion.TypeKind == AbCommons.Enums.LicenseTypeEnum.PREMIUM)
             {
                 if (JetVersion.ProgramIsInstalledFor(new TimeSpan(45, 0, 0, 0), settingsKeeper))
                 {
@@ -422,7 +415,7 @@ namespace JalneRia
 
         private void ribBtnUpgradeFromFull_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (DefragSuggestion.Suggestion.TypeKind == Commons.Notifications.SuggestionTypeEnum.FREE)
+            if (DefragSuggestion.Suggestion.TypeKind == AbCommons.Enums.LicenseTypeEnum.FREE)
             {
                 try
                 {
@@ -848,7 +841,7 @@ namespace JalneRia
             if (this.selectedDrive != null)
             {
                 if (showWaitForm)
-                    WaitForm.ShowWaitForm(this, WaitEnum.STOPPING);
+                    WaitForm.ShowWaitForm(this, WaitEnum.Stopping);
 
                 defragFactory.getVolumeByIndex((int)this.selectedDrive).Stop();
             }
@@ -1010,7 +1003,7 @@ namespace JalneRia
                 {
                     // The wait form is opened before DefragFiles starts, since working out the
                     // clusters can take a while.
-                    WaitForm.ShowWaitForm(this, WaitEnum.CALCULATING_DEFRAG_CLUSTERS);
+                    WaitForm.ShowWaitForm(this, WaitEnum.PreciseDefrag);
 
                     this.defragFactory.DefragFiles(i.Locations);
                 }

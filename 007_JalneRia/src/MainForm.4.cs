@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Globalization;
 using System.Drawing;
 
-using JalneRia.Analyze;
 using JalneRia.CheckDisk;
 using JalneRia.Commons;
 using JalneRia.Commons.Helper;
@@ -13,34 +12,21 @@ using JalneRia.Defragmentation;
 using JalneRia.Defragmentation.Types;
 using JalneRia.Exceptions;
 using JalneRia.GUI;
-using JalneRia.GUI.About;
 using JalneRia.GUI.DefragWizardControls;
 using JalneRia.GUI.StartCenter;
-using JalneRia.GUI.TaskList;
-using JalneRia.GUI.TaskList.BallonForms;
-using JalneRia.GUI.TempCleaner;
 using JalneRia.InfoForms;
-using JalneRia.NewsletterAboMgr;
 using JalneRia.Notifications;
-using JalneRia.Notifications.Ballons;
 using JalneRia.PremiumComponentInterfaces;
 using JalneRia.Reports;
-using JalneRia.SettingsNS;
-using JalneRia.Updater;
 
-using TorviRix.Jobs;
-using TorviRix.Scheduling;
 using AbSettingsKeeper;
 using AbCommons;
 using AbCommons.Enums;
 using AbNewsletterAbo;
 using AbFlexTrans;
 using DefragSuggestion;
-using AbInfoForms.AdditionalFeaturesInfo;
 using AbUpdater;
 using AbUpdater.GUI;
-using AbLiteRegistration.Controls;
-using JalneRia.Sound;
 using AbNewsbox;
 using DevExpress.Skins;
 using DevExpress.XtraBars;
@@ -50,8 +36,6 @@ using System.Collections.Generic;
 using JalneRia.GUI.DriveInfo;
 using AbInfoForms;
 using DevExpress.XtraEditors;
-using AbInfoForms.AutostartForms;
-using AbNewsbox.Controller;
 
 namespace JalneRia
 {
@@ -61,9 +45,6 @@ namespace JalneRia
 	public partial class MainForm : DevExpress.XtraBars.Ribbon.RibbonForm
 	{
 		#region helper delegates
-		private delegate void ShowDiskMapDelegate(int driveObjectIndex,bool setTab);
-		private delegate void CheckDelegate(object sender, DriveCheckEventArgs e);
-        private delegate ITempCleaner StartTempCleanerDelegate();
 		#endregion
 
 		#region RunUpdateComponent
@@ -327,7 +308,7 @@ namespace JalneRia
                     JetVersion.LoadAssemblyForFullVersion(language);
                 }
                 catch (LoadException) { return null; }
-                WaitForm.ShowWaitForm(this, WaitEnum.tempCleaner);
+                WaitForm.ShowWaitForm(this, WaitEnum.TempCleaning);
                 Type type = JetVersion.AssemblyJalneRiaFull.GetType("JalneRia.Full.TempCleaner");
                 object ob = Activator.CreateInstance(type);
                 ITempCleaner controller = (ITempCleaner)ob;
@@ -528,7 +509,7 @@ namespace JalneRia
 				{
                     // Skins containing "Black" are listed only for PREMIUM_WITH_BLACK, so the
                     // "Black" priority entry below appears only there.
-                    if (Suggestion.TypeKind != DefragSuggestion.TypeOfProgram.PREMIUM_WITH_BLACK && cnt.SkinName.Contains("Black")) continue;
+                    if (Suggestion.TypeKind != AbCommons.Enums.LicenseTypeEnum.PREMIUM_WITH_BLACK && cnt.SkinName.Contains("Black")) continue;
 
                     if (cnt.SkinName.Equals("Blue") || cnt.SkinName.Equals("Black") || cnt.SkinName.Equals("iMaginary") || cnt.SkinName.Equals("Caramel"))
                         priorityList.Add(cnt);

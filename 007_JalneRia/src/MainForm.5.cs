@@ -175,7 +175,6 @@ namespace JalneRia
             this.BringToFront();
         }
 
-        private delegate void d_t_CloseForm();
 
         /// <summary>
         /// Closing happens only for automatic runs started minimized; the thread lets this method
@@ -239,7 +238,6 @@ namespace JalneRia
         }
 
 
-        internal delegate void d_ShowDefragConsole(bool show);
 
 
         /// <summary>

@@ -17,7 +17,6 @@ using JalneRia.DefragCore.GUI;
 using JalneRia.Properties;
 using AbFlexTrans;
 using AbSettingsKeeper;
-using AbFlexTrans.FlexTransControls;
 using JalneRia.InfoForms;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
@@ -27,7 +26,6 @@ using DevExpress.XtraLayout;
 using DevExpress.Utils;
 using System.Diagnostics;
 using System.Threading;
-using BaseControlBlue.GUI;
 using Comm;
 using AbNewsbox;
 using AbNewsletterAbo;
@@ -36,14 +34,12 @@ using AbUpdateBugReporter;
 using DefragSuggestion;
 using AbLiteRegistration;
 using AbInfoForms.Forms;
-using AbNews;
 using Obrotia.Plugins.FolderVisualizer;
 using DevExpress.XtraSplashScreen;
 using AbCommons.Enums;
 
 namespace JalneRia
 {
-   public delegate void PerformDefragmentationTasksDelegate(ArrayList taskList);
 
 
    public partial class MainForm : RibbonForm
@@ -116,6 +112,8 @@ namespace JalneRia
       private BindingSource driveObjectBindingSource;
       private RibbonGalleryBarItem ribBtnGrpSkins;
       private System.Windows.Forms.Timer timUpdateProgress;
+      /// <summary>Raised when a drive's run ends: stopped, complete or failed.</summary>
+      public event EventHandler bw;
       private ApplicationMenu applicationMenu1;
       private BarButtonItem ribBtnShowLatestReport;
       private BarButtonItem ribBtnOptions;

@@ -94,7 +94,7 @@ namespace JalneRia
 
             // Both upgrade buttons sit at the same spot in the bottom panel and start hidden. At
             // most one is meant to show for a given version.
-            if (DefragSuggestion.Suggestion.TypeKind == DefragSuggestion.Suggestion.VersionType.full)
+            if (DefragSuggestion.Suggestion.TypeKind == AbCommons.Enums.LicenseTypeEnum.full)
             {
                 btnUpgrade.Visible = true;
             }

@@ -44,7 +44,7 @@ namespace JalneRia.Defragmentation
 
                     Logger.LogDebug("Drive initialized "+fetchedDI.Name);
 
-                    string driveLetter = fetchedDI.Name.Substring(0, fetchedDI.Name.Length - 1);
+                    string driveLetter = fetchedDI.Name.TrimEnd('\\');
                     DriveObject driveObject = new DriveObject(finishedVolumes, driveLetter, fetchedDI.DriveFormat, fetchedDI.TotalSize, fetchedDI.AvailableFreeSpace, fetchedDI.VolumeLabel, false);
                     driveObject.SaveDefragmentationTimeEvent += SaveDefragmentationTimeEventHandler;
                     // Without a LoadSaveSchedule no drive is added, so driveObjects stays empty.

@@ -1,3 +1,4 @@
+using DllHandling = JalneRia.DefragCore.DllHandling;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

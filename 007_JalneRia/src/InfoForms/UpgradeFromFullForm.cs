@@ -137,11 +137,11 @@ namespace JalneRia.InfoForms
             // Lite always wins. It takes the Lite URL whether or not checkInitAuto() is true. The
             // fallback URL is reached only when checkInitAuto() is false and the kind is not Lite.
             if (DefragSuggestion.Suggestion.checkInitAuto() && 
-                DefragSuggestion.Suggestion.TypeKind != DefragSuggestion.SuggestionTypeKind.Lite)
+                DefragSuggestion.Suggestion.TypeKind != AbCommons.Enums.LicenseTypeEnum.Lite)
             {
                 AbCommons.Internet.InternetTools.OpenURL(language.GetEntry(JetVersion.ProgramName + ".UpgradeFromFull.UltimateUpgradeURL"));
             }
-            else if (DefragSuggestion.Suggestion.TypeKind == DefragSuggestion.SuggestionTypeKind.Lite)
+            else if (DefragSuggestion.Suggestion.TypeKind == AbCommons.Enums.LicenseTypeEnum.Lite)
             {
                 AbCommons.Internet.InternetTools.OpenURL(language.GetEntry(JetVersion.ProgramName + ".UpgradeFromFree.LinkPurchaseUltimate.Lite.URL"));
             }
@@ -157,11 +157,11 @@ namespace JalneRia.InfoForms
             // Same three-way URL choice as linkPurchaseUltimate_LinkClicked_1. Change both
             // together.
             if (DefragSuggestion.Suggestion.checkInitAuto() &&
-                DefragSuggestion.Suggestion.TypeKind != DefragSuggestion.SuggestionTypeKind.Lite)
+                DefragSuggestion.Suggestion.TypeKind != AbCommons.Enums.LicenseTypeEnum.Lite)
             {
                 AbCommons.Internet.InternetTools.OpenURL(language.GetEntry(JetVersion.ProgramName + ".UpgradeFromFull.UltimateUpgradeURL"));
             }
-            else if (DefragSuggestion.Suggestion.TypeKind == DefragSuggestion.SuggestionTypeKind.Lite)
+            else if (DefragSuggestion.Suggestion.TypeKind == AbCommons.Enums.LicenseTypeEnum.Lite)
             {
                 AbCommons.Internet.InternetTools.OpenURL(language.GetEntry(JetVersion.ProgramName + ".UpgradeFromFree.LinkPurchaseUltimate.Lite.URL"));
             }

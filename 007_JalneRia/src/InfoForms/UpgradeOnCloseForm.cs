@@ -184,7 +184,7 @@ namespace JalneRia.InfoForms
                 lblAdressCity.Visible = false;
             }
             // The trial notice is shown only for the JalneRia_TEST kind.
-            if (Suggestion.TypeKind != Suggestion.ETypesKind.JalneRia_TEST)
+            if (Suggestion.TypeKind != AbCommons.Enums.LicenseTypeEnum.JalneRia_TEST)
             {
                 lblTestversion.Visible = false;
             }
@@ -329,7 +329,7 @@ namespace JalneRia.InfoForms
             }
 
             // The Lite edition has its own purchase URL key. Every other kind shares one key.
-            if (Suggestion.TypeKind == Suggestion.ETypesKind.JalneRia_LITE)
+            if (Suggestion.TypeKind == AbCommons.Enums.LicenseTypeEnum.JalneRia_LITE)
             {
                 AbCommons.Internet.InternetTools.OpenURL(language.GetEntry(
                     JetVersion.ProgramName + ".UpgradeFromFree.LinkPurchaseUltimate.Lite.URL") + urlAddendum

@@ -123,7 +123,7 @@ namespace JalneRia.Reports
                     DefragReport defragReport = new DefragReport(reportInfo, language);
                     defragReport.ShowPreviewDialog();
                     break;
-                case ReportType.Analysis:
+                case ReportType.Analyze:
                     AnalyzeReport analyzeReport = new AnalyzeReport(reportInfo, language);
                     analyzeReport.ShowPreviewDialog();
                     break;
@@ -159,7 +159,7 @@ namespace JalneRia.Reports
                     case ReportType.Defrag:
                         report = new DefragReport(rep, language);
                         break;
-                    case ReportType.Analysis:
+                    case ReportType.Analyze:
                         report = new AnalyzeReport(rep, language);
                         break;
                 }
@@ -223,6 +223,18 @@ namespace JalneRia.Reports
         }
 
         /// <summary>
+        /// Reloads the stored reports into the open window, if there is one.
+        /// </summary>
+        public static void refreshGridData()
+        {
+            if (FormAvailable())
+            {
+                reportListForm.FillList();
+                reportListForm.advBandedGridView1.RefreshData();
+            }
+        }
+
+        /// <summary>
         /// Prüft, ob die Form bereits offen ist.
         /// </summary>
         private static bool FormAvailable()
@@ -262,7 +274,7 @@ namespace JalneRia.Reports
                     case ReportType.Defrag:
                         cachedReports.Add(latestReport);
                         break;
-                    case ReportType.Analysis:
+                    case ReportType.Analyze:
                         cachedReports.Add(latestReport);
                         break;
                 }

@@ -7,7 +7,7 @@ using JalneRia.Commons;
 namespace JalneRia.Reports
 {
     public enum ReportType{
-        Analyze, Defrag
+        Analyze, Defrag, chkdsk
     }
     public class ReportInfo
     {

@@ -19,7 +19,16 @@ namespace AbCommons.Enums
         LICENSE_GOLD,
         LICENSE_CONSUMER_RENAMING,
         LICENSE_PERSONAL_CARING,
-        LICENSE_PERSONAL_DEFRAG
+        LICENSE_PERSONAL_DEFRAG,
+        FREE,
+        FULL,
+        PREMIUM,
+        PREMIUM_WITH_BLACK,
+        Lite,
+        JalneRia_TEST,
+        JalneRia_LITE,
+        full,
+        Server
     }
 }
 

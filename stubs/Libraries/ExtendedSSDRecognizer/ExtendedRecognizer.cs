@@ -2,6 +2,7 @@
 // It reads what Linux reports about the block device that holds a drive: the drive
 // "letter" is the first character of a mount point (the way the callers build it from
 // DriveInfo.Name), its device comes from /proc/mounts and its identifier from /sys/block.
+// A wrong recognition is reported into a file, as there is no server of the maker here.
 using System;
 using System.IO;
 using System.Linq;
@@ -16,6 +17,22 @@ namespace ExtendedSSDRecognizer
             string disk = FindDisk(driveLetter);
             string model = disk == null ? null : ReadSys(Path.Combine(disk, "device", "model"));
             return model ?? string.Empty;
+        }
+
+        /// <summary>True where Linux reports the drive's disk as not rotating (an SSD).</summary>
+        public static bool isSSD(string driveLetter, bool checkSeekPenalty, bool checkTrim, bool checkName, bool checkRotation)
+        {
+            string disk = FindDisk(driveLetter);
+            return disk != null && ReadSys(Path.Combine(disk, "queue", "rotational")) == "0";
+        }
+
+        /// <summary>Keeps the report of a drive recognized wrongly in the file SsdReports.txt of the local application data.</summary>
+        public static void SendErrorReport(string driveLetter, bool isSsd, string programName, float version, string languageName, string license)
+        {
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Obrotia", "JalneRia");
+            Directory.CreateDirectory(folder);
+            File.AppendAllText(Path.Combine(folder, "SsdReports.txt"), string.Join("\t", DateTime.Now.ToString("u"), driveLetter,
+                getDriveName(driveLetter), isSsd, programName, version, languageName, license) + Environment.NewLine);
         }
 
         /// <summary>The /sys/block folder of the whole disk under the drive's mount, or null.</summary>

@@ -1,5 +1,7 @@
 // Stand-in for the maker's Win32_API wrapper: the Windows types and constants the defragmenter
-// uses, and the user's idle time, read from the X server's screen-saver extension here.
+// uses; the volume calls go to the simulated volumes of the defrag engine's stand-in
+// (stubs/native, libdefrag.so), and the user's idle time is read from the X server's
+// screen-saver extension.
 using System;
 using System.Runtime.InteropServices;
 
@@ -16,6 +18,23 @@ namespace Win32_API
         public const uint FSCTL_MOVE_FILE = 0x00090074;
         public const int ERROR_MORE_DATA = 234;
         public const int INVALID_HANDLE_VALUE = -1;
+
+        /// <summary>Opens a file, or a volume named like \\.\C:, of the simulated volumes.</summary>
+        [DllImport("defrag.dll", EntryPoint = "SimCreateFile", SetLastError = true, CharSet = CharSet.Ansi)]
+        public static extern IntPtr CreateFile(string fileName, uint desiredAccess, uint shareMode, IntPtr securityAttributes,
+            uint creationDisposition, int flagsAndAttributes, IntPtr templateFile);
+
+        /// <summary>FSCTL_GET_VOLUME_BITMAP, FSCTL_GET_RETRIEVAL_POINTERS and FSCTL_MOVE_FILE on a simulated volume.</summary>
+        [DllImport("defrag.dll", EntryPoint = "SimDeviceIoControl", SetLastError = true)]
+        public static extern bool DeviceIoControl(IntPtr device, uint ioControlCode, IntPtr inBuffer, uint inBufferSize,
+            IntPtr outBuffer, uint outBufferSize, out uint bytesReturned, IntPtr overlapped);
+
+        [DllImport("defrag.dll", EntryPoint = "SimDeviceIoControl", SetLastError = true)]
+        public static extern bool DeviceIoControl(IntPtr device, uint ioControlCode, IntPtr inBuffer, uint inBufferSize,
+            IntPtr outBuffer, int outBufferSize, out uint bytesReturned, IntPtr overlapped);
+
+        [DllImport("defrag.dll", EntryPoint = "SimCloseHandle", SetLastError = true)]
+        public static extern bool CloseHandle(IntPtr handle);
 
         /// <summary>Milliseconds since the user's last input, or 0 where that cannot be read.</summary>
         public static uint GetIdleTime()

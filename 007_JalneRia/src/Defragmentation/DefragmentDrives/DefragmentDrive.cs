@@ -8,7 +8,6 @@ using JalneRia.Defragmentation.Types;
 using JalneRia.PremiumComponentInterfaces;
 using JalneRia.Commons;
 using JalneRia.Exceptions;
-using JalneRia.Tools;
 
 
 namespace JalneRia.Defragmentation.DefragmentDrives{

@@ -6,7 +6,7 @@ namespace JalneRia.GUI.CheckDrivesSelection
     using System.Windows.Forms;
     using DevExpress.XtraEditors;
     using JalneRia.Defragmentation.Types;
-    using JalneRia.GUI.Controls;
+    using JalneRia.Commons;
 
     #endregion
 

@@ -756,7 +756,7 @@ namespace JalneRia.GUI.DefragWizardControls
             this.checkTempClean = new DevExpress.XtraEditors.CheckEdit();
             this.checkCheckDrives = new DevExpress.XtraEditors.CheckEdit();
             this.pageStrategy = new DevExpress.XtraWizard.WizardPage();
-            this.chooseAlgorithmControl = new JalneRia.GUI.DefragWizardControls.ChooseAlgorithmControl();
+            this.chooseAlgorithmControl = new JalneRia.GUI.ChooseAlgorithmControl();
             this.defaultLookAndFeel1 = new DevExpress.LookAndFeel.DefaultLookAndFeel(this.components);
             simpleButton1 = new DevExpress.XtraEditors.SimpleButton();
             this.wizardPage1.SuspendLayout();
@@ -1234,7 +1234,7 @@ namespace JalneRia.GUI.DefragWizardControls
             // 
             this.chooseAlgorithmControl.Appearance.BackColor = System.Drawing.Color.Transparent;
             this.chooseAlgorithmControl.Appearance.Options.UseBackColor = true;
-            this.chooseAlgorithmControl.DefragChoice = JalneRia.GUI.DefragWizardControls.ChooseAlgorithmControl.DefragTypeChoice.NONE;
+            this.chooseAlgorithmControl.DefragChoice = JalneRia.GUI.ChooseAlgorithmControl.DefragTypeChoice.NONE;
             this.chooseAlgorithmControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.chooseAlgorithmControl.Location = new System.Drawing.Point(0, 0);
             this.chooseAlgorithmControl.Name = "chooseAlgorithmControl";

@@ -4,8 +4,6 @@ using JalneRia.Commons;
 using JalneRia.DefragCore;
 using JalneRia.Defragmentation;
 using JalneRia.Defragmentation.Types;
-using JalneRia.managed;
-using JalneRia.GUI.inno_components.DriveDetailsControl;
 using AbFlexTrans;
 using DevExpress.XtraEditors;
 using JalneRia.Properties;

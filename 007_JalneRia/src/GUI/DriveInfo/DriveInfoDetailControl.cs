@@ -7,7 +7,6 @@ using AbSettingsKeeper;
 using AbFlexTrans;
 using JalneRia.Options;
 using JalneRia.Helper;
-using JalneRia.Language;
 using JalneRia.Commons;
 using JalneRia.Reports;
 using JalneRia.Defragmentation.Types;
@@ -449,7 +448,7 @@ namespace JalneRia.GUI.DriveInfo
             // 
             // driveChartObjectBindingSource
             // 
-            this.driveChartObjectBindingSource.DataSource = typeof(JalneRia.GUI.DriveInfo.DriveChartObject);
+            this.driveChartObjectBindingSource.DataSource = typeof(JalneRia.GUI.DriveChartObject);
             // 
             // DriveInfoDetailControl
             // 

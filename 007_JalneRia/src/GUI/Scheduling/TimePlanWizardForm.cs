@@ -884,7 +884,7 @@ namespace JalneRia.GUI.Scheduling
             this.lblAutoJetIdleTime = new DevExpress.XtraEditors.LabelControl();
             this.lblDefragAtSystemStart = new DevExpress.XtraEditors.LabelControl();
             this.pageStrategy = new DevExpress.XtraWizard.WizardPage();
-            this.chooseAlgorithmControl1 = new JalneRia.GUI.Scheduling.ChooseAlgorithmControl();
+            this.chooseAlgorithmControl1 = new JalneRia.GUI.ChooseAlgorithmControl();
             ((System.ComponentModel.ISupportInitialize)(this.wizardControl)).BeginInit();
             this.wizardControl.SuspendLayout();
             this.pageWelcome.SuspendLayout();
@@ -1264,7 +1264,7 @@ namespace JalneRia.GUI.Scheduling
             // 
             this.chooseAlgorithmControl1.Appearance.BackColor = System.Drawing.Color.Transparent;
             this.chooseAlgorithmControl1.Appearance.Options.UseBackColor = true;
-            this.chooseAlgorithmControl1.DefragChoice = JalneRia.GUI.Scheduling.ChooseAlgorithmControl.DefragTypeChoice.NONE;
+            this.chooseAlgorithmControl1.DefragChoice = JalneRia.GUI.ChooseAlgorithmControl.DefragTypeChoice.NONE;
             this.chooseAlgorithmControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.chooseAlgorithmControl1.Location = new System.Drawing.Point(0, 0);
             this.chooseAlgorithmControl1.Name = "chooseAlgorithmControl1";

@@ -10,7 +10,7 @@ namespace JalneRia.Commons.Notifications
     /// </summary>
     public enum SuccessFormEnum
     {
-        Analyze, Defrag, Check, PreciseDefrag, DefragSystemfiles, TempCleaner
+        Analyze, Defrag, Check, PreciseDefrag, DefragSystemfiles, TempCleaner, chkDskText
     }
 }
 namespace JalneRia.Notifications
