@@ -570,7 +570,7 @@ EXPORT void MydAttachWindow(void *context, void *window)
     pthread_mutex_unlock(&c->lock);
 }
 
-/* Ends a run still going and lets go of the disk-map copies; the context stays usable. */
+/* Ends a run still going and forgets its figures and disk-map copies; the context stays usable. */
 EXPORT void MydCleanup(void *context)
 {
     Ctx *c = ctx_of(context);
@@ -581,6 +581,10 @@ EXPORT void MydCleanup(void *context)
     while (c->running) pthread_cond_wait(&c->cond, &c->lock);
     c->vol = NULL;
     c->window = NULL;
+    c->analyzed = c->fragmented = c->unfragmented = 0;
+    c->zone = 0;
+    c->zone_files = -1;
+    c->progress = 0;
     pthread_mutex_unlock(&c->lock);
     pthread_mutex_lock(&c->maplock);
     free(c->snap);
