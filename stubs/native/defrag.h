@@ -102,6 +102,11 @@ int zone_selects(const Zone *z, const SimFile *f);
 /* monostr.c */
 void fill_managed_string(const char *before, int length, const char *text);
 
+/* monomsg.c; the engine's window messages, in the WM_USER range (MydMessage gives their types) */
+#define MSG_MAJOR 0x0700        /* WM_USER + 0x300: type 1, WParam level 0..10, LParam the text */
+#define MSG_FATAL 0x0701        /* WM_USER + 0x301: type 2, WParam the error number, LParam the text */
+void post_window_message(void *window, uint32_t message, uintptr_t wparam, const char *text);
+
 #pragma GCC visibility pop
 
 #endif

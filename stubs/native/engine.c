@@ -4,7 +4,9 @@
  * of its drive (volume.c): it analyses the files, then works through the script's zones, moving
  * a number of clusters per tick set by the script's priority, until done, stopped (MydStop), or
  * past the script's maximum run time; MydPause holds it. The figures the macros and the disk map
- * give out come from that volume and that run.
+ * give out come from that volume and that run. While it runs, it posts a major message
+ * "Moving <file>" to the attached window at most every POST_EVERY_MS, and a fatal-error message
+ * when it cannot run (monomsg.c).
  */
 #define _GNU_SOURCE
 #include "defrag.h"
@@ -18,6 +20,8 @@
 
 #define TICK_MS 50
 #define TICKS_FOR_THE_RUN 400.0     /* at priority 100 a run moves about its volume's use in 20 s */
+#define POST_EVERY_MS 250
+#define MOVING_LEVEL 1
 
 typedef struct Ctx {
     pthread_mutex_t lock;           /* guards the fields up to maplock */
@@ -75,6 +79,8 @@ static int later(struct timespec a, struct timespec b)
 
 /* ---- one run -------------------------------------------------------------------------------- */
 
+#define TEXT_MAX 1024
+
 typedef struct {
     Ctx *ctx;
     Volume *v;                      /* locked by the run except while it waits between ticks */
@@ -85,6 +91,8 @@ typedef struct {
     int64_t analyzed, fragmented_seen, zone_files;
     int zone;
     double progress;
+    char moving[TEXT_MAX];          /* the text of a move since the last tick, "" when none */
+    struct timespec next_post;      /* no message before this time */
 } Job;
 
 static void publish(Job *j)
@@ -105,6 +113,21 @@ static void publish(Job *j)
     pthread_mutex_unlock(&c->lock);
 }
 
+/* Posts a message to the context's window, if one is attached. */
+static void post(Ctx *c, uint32_t message, uintptr_t wparam, const char *text)
+{
+    pthread_mutex_lock(&c->lock);
+    void *window = c->window;
+    pthread_mutex_unlock(&c->lock);
+    post_window_message(window, message, wparam, text);
+}
+
+/* Notes that a step moved file fi; the next tick posts it, if it is time for a message. */
+static void note_move(Job *j, uint32_t fi)
+{
+    if (!j->moving[0]) snprintf(j->moving, sizeof j->moving, "Moving %s", j->v->files[fi].path);
+}
+
 static int paused(Ctx *c)
 {
     return c->pause_until == UINT64_MAX || (c->pause_until && (uint64_t)time(NULL) < c->pause_until);
@@ -116,6 +139,14 @@ static int tick(Job *j)
     Ctx *c = j->ctx;
     publish(j);
     pthread_mutex_unlock(&j->v->lock);
+    if (j->moving[0]) {
+        struct timespec now = mono_now();
+        if (later(now, j->next_post)) {
+            post(c, MSG_MAJOR, MOVING_LEVEL, j->moving);
+            j->next_post = add_ms(now, POST_EVERY_MS);
+        }
+        j->moving[0] = 0;
+    }
     pthread_mutex_lock(&c->lock);
     struct timespec until = add_ms(mono_now(), TICK_MS);
     while (!c->stop && pthread_cond_timedwait(&c->cond, &c->lock, &until) != ETIMEDOUT) {
@@ -275,6 +306,7 @@ static void place_files(Job *j, uint32_t *list, uint32_t n)
                 } else if (clear_range(v, fi, pos, size, &cost) == 0 && file_move(v, fi, 0, size, pos) == 0) {
                     cost += (double)size;
                     j->place = pos + size;
+                    note_move(j, fi);
                 }
             }
         }
@@ -295,7 +327,10 @@ static void defragment_files(Job *j, uint32_t *list, uint32_t n, double from, do
             uint64_t size = f->clusters, dst = vol_find_free(v, j->place, v->clusters, size);
             if (dst == NONE && j->place == 0) dst = vol_find_free(v, 0, v->clusters, size);
             cost = 1;
-            if (dst != NONE && file_move(v, fi, 0, size, dst) == 0) cost += (double)size;
+            if (dst != NONE && file_move(v, fi, 0, size, dst) == 0) {
+                cost += (double)size;
+                note_move(j, fi);
+            }
         }
         j->progress = from + (to - from) * (k + 1) / n;
         consume(j, cost);
@@ -354,6 +389,7 @@ static void fill_gaps(Job *j, uint32_t *list, uint32_t n, double from)
             if (file_move(v, cand[pick].fi, 0, size, gap) == 0) {
                 cost += (double)size;
                 gap += size;
+                note_move(j, cand[pick].fi);
             }
             moved[pick] = 1;
             while (top < nc && moved[top]) top++;
@@ -544,8 +580,12 @@ EXPORT int MydRunCommandline(void *context, const char *command_line)
     Volume *v = s ? vol_get(s->volume) : NULL;
     if (!s) {
         fprintf(stderr, "defrag.dll: %s\n", err);
+        post(c, MSG_FATAL, ERR_FILE_NOT_FOUND, err);
     } else if (!v) {
-        fprintf(stderr, "defrag.dll: no drive %s\n", s->volume);
+        char text[sizeof s->volume + 16];
+        snprintf(text, sizeof text, "no drive %s", s->volume);
+        fprintf(stderr, "defrag.dll: %s\n", text);
+        post(c, MSG_FATAL, ERR_PATH_NOT_FOUND, text);
     } else {
         pthread_mutex_lock(&c->lock);
         c->vol = v;
@@ -594,12 +634,12 @@ EXPORT void MydCleanup(void *context)
     pthread_mutex_unlock(&c->maplock);
 }
 
-/* The engine posts no window messages here, so every message gets the window's default handling. */
+/* The type of a window message: 1 a major message (MSG_MAJOR), 2 a fatal error (MSG_FATAL), 0 any
+ * other message, which gets the window's default handling. */
 EXPORT int MydMessage(void *context, uint32_t message)
 {
     (void)context;
-    (void)message;
-    return 0;
+    return message == MSG_MAJOR ? 1 : message == MSG_FATAL ? 2 : 0;
 }
 
 /* Asks the run to end and waits up to timeout ms for it; 1 when no run is going any more. */

@@ -110,8 +110,8 @@ namespace DefragCore.Scripts
             script = script.Replace("<WINFOLDERNAME>", windowsFolderName);
 
             script = InsertCreationDate(script, programFilesDir, "<PROGRAMFILES>");
-            DirectoryInfo pfDir = new DirectoryInfo(programFilesDir);
-            string pfName = pfDir.Name;
+            // A system without a Program Files folder gives an empty name.
+            string pfName = programFilesDir.Length > 0 ? new DirectoryInfo(programFilesDir).Name : "";
             script = script.Replace("<PFFOLDERNAME>", pfName);
             script = InsertCreationDate(script, @"c:\Program Data", "<PROGRAMDATA>");
             script = InsertCreationDate(script, roaming, "<APPLICATIONDATA>");
