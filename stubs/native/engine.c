@@ -21,7 +21,8 @@
 #define TICK_MS 50
 #define TICKS_FOR_THE_RUN 400.0     /* at priority 100 a run moves about its volume's use in 20 s */
 #define POST_EVERY_MS 250
-#define MOVING_LEVEL 1
+#define MOVING_LEVEL 1              /* WParam of the "Moving" messages */
+#define TEXT_MAX 1024
 
 typedef struct Ctx {
     pthread_mutex_t lock;           /* guards the fields up to maplock */
@@ -78,8 +79,6 @@ static int later(struct timespec a, struct timespec b)
 }
 
 /* ---- one run -------------------------------------------------------------------------------- */
-
-#define TEXT_MAX 1024
 
 typedef struct {
     Ctx *ctx;

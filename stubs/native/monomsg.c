@@ -57,14 +57,13 @@ static char *text_buffers(void)
 #ifdef MAP_32BIT
     flags |= MAP_32BIT;
 #endif
-    void *p = mmap((void *)0x10000000, size, PROT_READ | PROT_WRITE, flags, -1, 0);
-    if (p == MAP_FAILED) return NULL;
-    uintptr_t end = (uintptr_t)p + size;
-    if (end > 0x7FFFFFFFu) {
+    for (uintptr_t hint = 0x10000000; hint < 0x80000000u; hint += 0x10000000) {
+        void *p = mmap((void *)hint, size, PROT_READ | PROT_WRITE, flags, -1, 0);
+        if (p == MAP_FAILED) return NULL;
+        if ((uintptr_t)p + size <= 0x80000000u) return p;
         munmap(p, size);
-        return NULL;
     }
-    return p;
+    return NULL;
 }
 
 /* Looks up the embedding API and XplatUI.PostMessage once; 1 when posting is possible. */

@@ -223,7 +223,7 @@ namespace JalneRia.Reports
                 this.xrLblDefragSuccessPercentVal.Visible = false;
             }
                         
-            this.xrLblDefragDurationVal.Text = String.Format("{0:d}", reportInfo.DefragDuration);
+            this.xrLblDefragDurationVal.Text = String.Format("{0:c}", reportInfo.DefragDuration);
             // "F" and, below, "T" use the current culture's long date/time and long time patterns.
             this.xrLblDate.Text = String.Format("{0:F}",reportInfo.time);
 
