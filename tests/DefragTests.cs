@@ -6,6 +6,7 @@ using System.Threading;
 using AbSettingsKeeper;
 using JalneRia.DefragCore;
 using JalneRia.Defragmentation.Types;
+using JalneRia.DefragCore.DllHandling;
 using JalneRia.Reports;
 using Xunit;
 
@@ -89,6 +90,41 @@ namespace JalneRia.Tests
                 }
                 Assert.Equal(reports + 1, LoadSaveReports.Reports.Count(r => r.reportType == ReportType.Defrag));
                 Assert.NotNull(form.SettingsKeeper.GetEntry("DefragTimestamp:" + drive.DriveLetter + drive.Filesystem + drive.TotalSize + "ONLY_DEFRAG.Year"));
+            }
+        }
+    
+        [Fact]
+        public void ARunPausesResumesAndStopsEarly()
+        {
+            using (MainForm form = MainProgramTests.BuildMainForm())
+            {
+                DriveObject drive = form.DriveObjects[0];
+                var pauses = new System.Collections.Generic.List<bool>();
+                DefragmentationPausedDelegate paused = p => pauses.Add(p);
+                DefragCoreInterface.DefragmentationPaused += paused;
+                DateTime started = DateTime.Now;
+                try
+                {
+                    drive.StartDefrag(false, DefragStrategies.SORT_BY_NAME, 100, DateTime.Now.AddHours(1));
+                    Thread.Sleep(3000);
+                    DefragCoreInterface.PauseDefrag();
+                    Thread.Sleep(1000);
+                    DefragCoreInterface.PauseDefrag();
+                    drive.Stop();
+                    while (drive.SessionStatus != SessionStatusOpts.stopped && DateTime.Now - started < TimeSpan.FromMinutes(2))
+                    {
+                        System.Windows.Forms.Application.DoEvents();
+                        Thread.Sleep(100);
+                    }
+                }
+                finally
+                {
+                    DefragCoreInterface.DefragmentationPaused -= paused;
+                }
+
+                Assert.Equal(new[] { true, false }, pauses);
+                Assert.Equal(SessionStatusOpts.stopped, drive.SessionStatus);
+                Assert.True(DateTime.Now - started < TimeSpan.FromSeconds(20));
             }
         }
     }
