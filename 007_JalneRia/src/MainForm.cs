@@ -515,7 +515,8 @@ namespace JalneRia
             // Keeps only the drive letter and colon of the system folder path, so
             // "C:\Windows\system32" becomes "C:". The comparison below matches a drive only if its
             // DriveLetter has this same two-character form.
-            sysDir = sysDir.Substring(0, 2); // windows systemdrive
+            // Without a Windows system folder the system lies on the root drive.
+            sysDir = sysDir.Length >= 2 ? sysDir.Substring(0, 2) : System.IO.Path.DirectorySeparatorChar.ToString(); // windows systemdrive
             foreach (var pair in driveControls)
             {
                DriveControl ctrl = pair.Value;
