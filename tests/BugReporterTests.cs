@@ -18,7 +18,7 @@ namespace JalneRia.Tests
             var keeper = new SettingsKeeper(ManagerType.XmlFile, "JalneRiaTests", true);
             UpdateBugReporter.InitBugReportManager("BugReporterTest", 6.0f, LicenseTypeEnum.Free, null, keeper);
             Directory.CreateDirectory(BugReportManager.ReportFolder);
-            string[] before = Directory.GetFiles(BugReportManager.ReportFolder, "BugReporterTest-*");
+            string[] before = Directory.GetFiles(BugReportManager.ReportFolder);
             bool shown = false;
             var closer = new Timer { Interval = 100 };
             closer.Tick += (s, e) =>
@@ -35,7 +35,7 @@ namespace JalneRia.Tests
 
             closer.Stop();
             Assert.True(shown);
-            string report = Directory.GetFiles(BugReportManager.ReportFolder, "BugReporterTest-*").Except(before).Single();
+            string report = Directory.GetFiles(BugReportManager.ReportFolder).Except(before).Single();
             Assert.Contains("The disk map could not be read.", File.ReadAllText(report));
         }
     }

@@ -1,0 +1,28 @@
+using System;
+using System.Reflection;
+using AbSettingsKeeper;
+using AbSettingsKeeper.Managers;
+using JalneRia.Commons;
+using JalneRia.Commons.Helper;
+using Xunit;
+
+namespace JalneRia.Tests
+{
+    public class ProgramSwitchTests
+    {
+        [Fact]
+        public void InstallSwitchesTheStartCheckOffAndStampsTheFirstStart()
+        {
+            var keeper = new SettingsKeeper(ManagerType.XmlFile, "JalneRia", true);
+            keeper.SetEntry(JetVersion.ProgramName + ".Scheduler", "true");
+
+            typeof(MainForm).Assembly.GetType("JalneRia.Program")
+                .GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static)
+                .Invoke(null, new object[] { new[] { "-install" } });
+
+            Assert.Equal("false", keeper.GetEntry(JetVersion.ProgramName + ".Scheduler").Value);
+            Assert.True(DateTimeHelper.TimeStampExists(JetVersion.JdUpdateConstant, keeper));
+            Assert.False(TorviRix.ScheduleTask.StaticJobIsScheduled("JalneRia Schedule"));
+        }
+    }
+}
