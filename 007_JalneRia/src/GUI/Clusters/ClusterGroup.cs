@@ -218,6 +218,9 @@ namespace JalneRia.GUI.Clusters
                     {
                         return;
                     }
+                    // One drawing surface a pass, made and freed on the control's thread, as the
+                    // tiles are drawn there.
+                    Graphics graphics = (Graphics)this.Invoke(new Func<Graphics>(this.CreateGraphics));
                     // Pass one shows every pending change as WORKING.
                     for (int i = 0; i < this._paintArray.Length; i++)
                     {
@@ -226,7 +229,7 @@ namespace JalneRia.GUI.Clusters
                             (pc != ClusterColor.NO_COLOR) && 
                             (this._clusterArray[i] != this._paintArray[i]))
                         {
-                            this.DrawCluser(ClusterColor.WORKING, this._clusterLocationArray[i], this.CreateGraphics());
+                            this.DrawCluser(ClusterColor.WORKING, this._clusterLocationArray[i], graphics);
                         }
                     }
                     // Keeps the WORKING state visible for a second. The lock stays held, so
@@ -241,9 +244,10 @@ namespace JalneRia.GUI.Clusters
                             (this._clusterArray[j] != this._paintArray[j]))
                         {
                             this._clusterArray[j] = this._paintArray[j];
-                            this.DrawCluser(this._paintArray[j], this._clusterLocationArray[j], this.CreateGraphics());
+                            this.DrawCluser(this._paintArray[j], this._clusterLocationArray[j], graphics);
                         }
                     }
+                    this.Invoke(new Action(graphics.Dispose));
                     // Empties the buffer so the next pass only shows changes queued after this
                     // one.
                     this.ClearBufferedPaint();
