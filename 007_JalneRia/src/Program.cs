@@ -158,7 +158,7 @@ namespace JalneRia{
                 #endregion
 
                 // This is rewritten on every start, so it follows the program if its folder moves.
-                string savelocation = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\JalneRia.exe";
+                string savelocation = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "JalneRia.exe");
 
                 #region SaveLocations beschreiben
 

@@ -85,8 +85,8 @@ namespace AutoJet
                 DriveInfo di = new DriveInfo(drive);
                 if (di.DriveType == DriveType.Fixed)
                 {
-                    // Substring(0, 2) turns a root such as "C:\" into the label "C:".
-                    ToolStripItem defragDrive = new ToolStripMenuItem(language.GetEntry(JetVersion.ProgramName + ".AutoJet.Defragment") + " " + drive.Substring(0, 2), AutoJet.Properties.Resources.drive, new EventHandler(DefragmentManually));
+                    // TrimEnd turns a root such as "C:\" into the label "C:" and leaves "/" whole.
+                    ToolStripItem defragDrive = new ToolStripMenuItem(language.GetEntry(JetVersion.ProgramName + ".AutoJet.Defragment") + " " + drive.TrimEnd('\\'), AutoJet.Properties.Resources.drive, new EventHandler(DefragmentManually));
                     // The tag counts fixed drives only, not all logical drives. With A:, C: and
                     // D:, where C: and D: are fixed, C: gets 0 and D: gets 1.
                     defragDrive.Tag = tagCounter;

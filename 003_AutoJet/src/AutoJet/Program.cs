@@ -25,7 +25,7 @@ namespace AutoJet
         {
             try
             {
-                SettingsKeeper settingsKeeper = new SettingsKeeper(Managers.ManagerType.Xml, "JalneRia", true);
+                SettingsKeeper settingsKeeper = new SettingsKeeper(AbSettingsKeeper.Managers.ManagerType.XmlFile, "JalneRia", true);
                 AbFlexTrans.AbFlexTrans flexTrans = new AbFlexTrans.AbFlexTrans();
 
                 // Get language to use
@@ -121,7 +121,7 @@ namespace AutoJet
 
                     // Do nothing if using server version and the period in which AutoJet
                     // may be used on this server version has passed
-                    if (Suggestion.TypeKind == ApplicationType.Server)
+                    if (Suggestion.TypeKind == AbCommons.Enums.LicenseTypeEnum.Server)
                     {
                         // Placed after the install block so that "-install" still registers the
                         // autostart entries on a server whose usage period has passed.

@@ -10,7 +10,7 @@ using System.Threading;
 
 namespace JalneRia
 {
-    public sealed class Mutex : IDisposable
+    public class Mutex : IDisposable
     {
         private static int handles;
         private string handleFile;
@@ -32,6 +32,16 @@ namespace JalneRia
                 File.Delete(handleFile);
                 handleFile = null;
             }
+        }
+    }
+}
+
+namespace AutoJet
+{
+    public class Mutex : JalneRia.Mutex
+    {
+        public Mutex(bool initiallyOwned, string name, out bool createdNew) : base(initiallyOwned, name, out createdNew)
+        {
         }
     }
 }
