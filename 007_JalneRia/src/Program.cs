@@ -60,6 +60,10 @@ namespace JalneRia{
         [STAThread]
         private static void Main(params string[] args){
 
+            // Windows finds a program (chkdsk, cmd) beside this one before it searches the path;
+            // Mono searches only the current folder and the path.
+            Environment.SetEnvironmentVariable("PATH", AppDomain.CurrentDomain.BaseDirectory + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+
             // Up to four tries, one second apart, give an instance that is still exiting time to
             // free the name. A free name ends the loop early; the check below makes the actual
             // decision.

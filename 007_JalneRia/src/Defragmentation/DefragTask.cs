@@ -406,11 +406,11 @@ namespace JalneRia.Defragmentation
 
 		private void bootDefrag()
 		{
-			var key = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Control");
+			var key = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Control", true);
 			if (key == null)
 			{
 				Registry.LocalMachine.CreateSubKey("SYSTEM\\CurrentControlSet\\Control");
-				key = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Control");
+				key = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Control", true);
 			}
 			if (key == null)
 			{
@@ -429,7 +429,7 @@ namespace JalneRia.Defragmentation
 			var bootExecuteObject = sessionManagerKey.GetValue("BootExecute");
 			if (bootExecuteObject == null)
 			{
-				sessionManagerKey.SetValue("BootExecute", "", RegistryValueKind.MultiString);
+				sessionManagerKey.SetValue("BootExecute", new string[0], RegistryValueKind.MultiString);
 				bootExecuteObject = sessionManagerKey.GetValue("BootExecute");
 			}
 			if (bootExecuteObject == null)

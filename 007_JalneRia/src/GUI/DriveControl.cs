@@ -303,8 +303,10 @@ namespace JalneRia.GUI
 		public void StateChangedEventHandler(Object sender, StateChangedEventArgs e)
 		{
 			// State changes may arrive off the UI thread. The handler re-invokes itself on the
-			// control's thread and returns.
-			if (this.InvokeRequired)
+			// control's thread and returns. Without a window handle (the drive info window that
+			// showed the control has closed) there is nothing to invoke on: as in .NET, the
+			// handler then runs where it is (Mono would throw).
+			if (this.InvokeRequired && this.IsHandleCreated)
 			{
 				this.Invoke(new DriveObject.StateChangedEventHandler(StateChangedEventHandler), sender, e);
 				return;
@@ -464,7 +466,7 @@ namespace JalneRia.GUI
 		}
 		private void updateColors()
 		{
-			if (this.InvokeRequired)
+			if (this.InvokeRequired && this.IsHandleCreated)
 			{
 				this.Invoke(new updateColorsDelegate(updateColors));
 				return;
@@ -562,7 +564,7 @@ namespace JalneRia.GUI
 		/// </summary>
 		public void SelectDrive()
 		{
-			if (this.InvokeRequired)
+			if (this.InvokeRequired && this.IsHandleCreated)
 			{
 				this.Invoke(new selectDriveDelegate(SelectDrive));
 				return;
@@ -601,7 +603,7 @@ namespace JalneRia.GUI
 		/// </summary>
 		public void checkDrive()
 		{
-			if (this.InvokeRequired)
+			if (this.InvokeRequired && this.IsHandleCreated)
 			{
 				this.Invoke(new checkDriveDelegate(checkDrive));
 				return;

@@ -406,7 +406,12 @@ namespace JalneRia.Defragmentation.Types
             StartAction("Defrag system files", run =>
                 {
                     SessionStatus = SessionStatusOpts.defragmenting;
-                    List<string> files = CollectFiles(run, Environment.GetFolderPath(Environment.SpecialFolder.System));
+                    string systemFolder = Environment.GetFolderPath(Environment.SpecialFolder.System);
+                    // Without Windows (Mono on Linux) there is no system folder; the system's
+                    // libraries are the nearest match.
+                    if (systemFolder.Length == 0)
+                        systemFolder = "/usr/lib";
+                    List<string> files = CollectFiles(run, systemFolder);
                     DefragmentFileList(run, files, jetSmart, SuccessFormEnum.DefragSystemfiles);
                 });
         }
