@@ -592,7 +592,7 @@ namespace JalneRia
             // stored AutoJet location.
             if (checkEditAutoJetEnable.Checked)
             {
-                string autoJetFileName = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\AutoJet.exe";
+                string autoJetFileName = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "AutoJet.exe");
                 System.Diagnostics.ProcessStartInfo startInfoAutoJet = new System.Diagnostics.ProcessStartInfo(autoJetFileName, "");
                 try
                 {

@@ -95,8 +95,8 @@ namespace DevExpress.XtraWizard
     /// <summary>
     /// Shows the selected page of Pages under a header with its title and description, and
     /// Back / Next (Finish on the last page) / Cancel buttons that move through the pages in
-    /// list order as the page's AllowBack and AllowNext permit. Finish and Cancel close the
-    /// form unless a FinishClick / CancelClick handler cancels.
+    /// list order as the page's AllowBack and AllowNext permit; Finish is always allowed.
+    /// Finish and Cancel close the form unless a FinishClick / CancelClick handler cancels.
     /// </summary>
     public class WizardControl : Control, ISupportInitialize
     {
@@ -189,7 +189,7 @@ namespace DevExpress.XtraWizard
             next.Text = IsLast ? finishText : nextText;
             cancel.Text = cancelText;
             back.Enabled = index > 0 && selected.AllowBack;
-            next.Enabled = selected != null && selected.AllowNext;
+            next.Enabled = selected != null && (IsLast || selected.AllowNext);
             PlaceButtons();
             Invalidate();
         }

@@ -623,7 +623,7 @@ namespace JalneRia.GUI.Scheduling
 			}
 
 			MainForm.Instance.SettingsKeeper.SetEntry(JetVersion.ProgramName + ".AutoJetEnabled", "true");
-			var autojetPath = Application.StartupPath + "\\AutoJet.exe";
+			var autojetPath = Path.Combine(Application.StartupPath, "AutoJet.exe");
 			// Without AutoJet.exe, only the favorites and the enabled flag are set. No task,
 			// process start, link or idle time follows.
 			if (!File.Exists(autojetPath))
