@@ -104,6 +104,10 @@ namespace JalneRia {
             // then.
             if (Program.RunMinimized) return;
 
+            // Under Mono, windows drawn by two threads at once corrupt its drawing library, so
+            // the splash, a window on a thread of its own, is not shown there.
+            if (System.Type.GetType("Mono.Runtime") != null) return;
+
             //Wenn bereits eine Instanz existiert, nichts machen.
             if (frmSplash != null) return;
 
