@@ -13,19 +13,11 @@ namespace JalneRia.InfoForms
     /// </summary>
     public class CompareForm : XtraForm
     {
-        /// <summary>
-        /// Numbers of the ".UpgradeOnClose.Comp" entries in table order. The full edition has the
-        /// first FullFeatureCount of them, Ultimate has all.
-        /// </summary>
-        private static readonly int[] Features = { 1, 2, 3, 4, 5, 6, 7, 8, 14, 9, 10, 11, 13 };
-        private const int FullFeatureCount = 9;
-
         private readonly LanguageInfo language;
 
         private LabelControl lblTitle;
         private LabelControl lblFull;
         private LabelControl lblPlatinum;
-        private LabelControl[] lblFeatures;
         private LinkLabel linkUpgrade;
         private LinkLabel linkClose;
 
@@ -41,42 +33,6 @@ namespace JalneRia.InfoForms
             lblPlatinum.Text = language.GetEntry(JetVersion.ProgramName + ".CompareForm.Platinum");
             linkUpgrade.Text = language.GetEntry(JetVersion.ProgramName + ".CompareForm.Upgrade") + " " + JetVersion.PriceUpgradeFromFull(language, sk);
             linkClose.Text = language.GetEntry(JetVersion.ProgramName + ".UpgradeFromFree.LinkClose");
-
-            for (int i = 0; i < Features.Length; i++)
-            {
-                lblFeatures[i].Text = language.GetEntry(JetVersion.ProgramName + ".UpgradeOnClose.Comp" + Features[i]);
-            }
-        }
-
-        /// <summary>
-        /// One row per feature from the given height on: its name and a mark for each edition.
-        /// </summary>
-        private void AddFeatureRows(int top)
-        {
-            lblFeatures = new LabelControl[Features.Length];
-            for (int i = 0; i < Features.Length; i++)
-            {
-                int y = top + i * 22;
-                lblFeatures[i] = new LabelControl();
-                lblFeatures[i].Location = new Point(12, y);
-                Controls.Add(lblFeatures[i]);
-                Controls.Add(NewMark(new Point(340, y), i < FullFeatureCount));
-                Controls.Add(NewMark(new Point(440, y), true));
-            }
-        }
-
-        /// <summary>
-        /// A check mark the user cannot change: ticked when the edition has the feature.
-        /// </summary>
-        private static CheckEdit NewMark(Point location, bool included)
-        {
-            CheckEdit mark = new CheckEdit();
-            mark.AutoCheck = false;
-            mark.Checked = included;
-            mark.Location = location;
-            mark.Size = new Size(20, 20);
-            mark.TabStop = false;
-            return mark;
         }
 
         private void linkUpgrade_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -162,7 +118,7 @@ namespace JalneRia.InfoForms
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Compare versions";
-            this.AddFeatureRows(44);
+            UpgradeOnCloseForm2.AddFeatureRows(this.Controls, 44, language);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -27,7 +27,6 @@ namespace JalneRia.InfoForms
         private LabelControl lblTitle;
         private LabelControl lblFull;
         private LabelControl lblPlatinum;
-        private LabelControl[] lblFeatures;
         private LabelControl lblPriceFull;
         private LabelControl lblPricePlatinum;
         private LinkLabel linkPurchaseFull;
@@ -58,11 +57,6 @@ namespace JalneRia.InfoForms
             linkPurchasePlatinum.Text = language.GetEntry(JetVersion.ProgramName + ".UpgradeFromFree.LinkPurchaseUltimate") + " " + pricePlatinum;
             linkClose.Text = language.GetEntry(JetVersion.ProgramName + ".UpgradeFromFree.LinkClose");
 
-            for (int i = 0; i < Features.Length; i++)
-            {
-                lblFeatures[i].Text = language.GetEntry(JetVersion.ProgramName + ".UpgradeOnClose.Comp" + Features[i]);
-            }
-
             linkClose.Enabled = immediateEnableCloseLink;
             if (!immediateEnableCloseLink)
                 timerEnableCloseLink.Start();
@@ -70,18 +64,19 @@ namespace JalneRia.InfoForms
 
         /// <summary>
         /// One row per feature from the given height on: its name and a mark for each edition.
+        /// CompareForm shows the same table.
         /// </summary>
-        private void AddFeatureRows(int top)
+        internal static void AddFeatureRows(Control.ControlCollection controls, int top, LanguageInfo language)
         {
-            lblFeatures = new LabelControl[Features.Length];
             for (int i = 0; i < Features.Length; i++)
             {
                 int y = top + i * 22;
-                lblFeatures[i] = new LabelControl();
-                lblFeatures[i].Location = new Point(12, y);
-                Controls.Add(lblFeatures[i]);
-                Controls.Add(NewMark(new Point(340, y), i < FullFeatureCount));
-                Controls.Add(NewMark(new Point(440, y), true));
+                LabelControl lblFeature = new LabelControl();
+                lblFeature.Location = new Point(12, y);
+                lblFeature.Text = language.GetEntry(JetVersion.ProgramName + ".UpgradeOnClose.Comp" + Features[i]);
+                controls.Add(lblFeature);
+                controls.Add(NewMark(new Point(340, y), i < FullFeatureCount));
+                controls.Add(NewMark(new Point(440, y), true));
             }
         }
 
@@ -243,7 +238,7 @@ namespace JalneRia.InfoForms
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Upgrade JalneRia";
-            this.AddFeatureRows(64);
+            AddFeatureRows(this.Controls, 64, language);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
