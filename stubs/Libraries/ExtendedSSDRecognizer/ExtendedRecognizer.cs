@@ -29,7 +29,7 @@ namespace ExtendedSSDRecognizer
         /// <summary>Keeps the report of a drive recognized wrongly in the file SsdReports.txt of the local application data.</summary>
         public static void SendErrorReport(string driveLetter, bool isSsd, string programName, float version, string languageName, string license)
         {
-            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Obrotia", "JalneRia");
+            string folder = AbSettingsKeeper.SettingsKeeper.Folder;
             Directory.CreateDirectory(folder);
             File.AppendAllText(Path.Combine(folder, "SsdReports.txt"), string.Join("\t", DateTime.Now.ToString("u"), driveLetter,
                 getDriveName(driveLetter), isSsd, programName, version, languageName, license) + Environment.NewLine);
