@@ -119,5 +119,32 @@ namespace JalneRia.Tests
 
             Assert.Equal("Drive information D:|Archive|3 GB|" + string.Format("{0:0,0}", 262144m), shown);
         }
+
+        [Fact]
+        public void UnderAnEditionWithoutItTheRegistryDefragOffersTheUpgrade()
+        {
+            var typeKind = typeof(DefragSuggestion.Suggestion).GetField("typeKind", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            object shipped = typeKind.GetValue(null);
+            bool offered = false;
+            using (MainForm main = MainProgramTests.BuildMainForm())
+            {
+                // The prices Program.Main writes on every start.
+                foreach (string price in new[] { "PricePlatinum", "PricePlatinumDollar", "PriceUpgradeFromFull", "PriceUpgradeFromFullDollar" })
+                {
+                    main.SettingsKeeper.SetEntry("JalneRia." + price, "1");
+                }
+                try
+                {
+                    typeKind.SetValue(null, AbCommons.Enums.LicenseTypeEnum.LICENSE_FREE);
+                    Dialogs.Handle<InfoForms.UpgradeFromFullForm>(() => typeof(MainForm).GetMethod("ribBtnDefragRegistry_ItemClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(main, new object[] { null, null }), form => { offered = true; form.Close(); });
+                }
+                finally
+                {
+                    typeKind.SetValue(null, shipped);
+                }
+            }
+            Assert.True(offered);
+        }
     }
 }
