@@ -324,7 +324,7 @@ namespace JalneRia
                 checkEditShowNewsbox.Checked = false;
             }
 
-            string autoJetFileName = Application.StartupPath + @"\AutoJet.exe";
+            string autoJetFileName = System.IO.Path.Combine(Application.StartupPath, "AutoJet.exe");
             if (autoJetFileName != null)
             {
                 JalneRia.Helper.AutoStart jetAuto = null;

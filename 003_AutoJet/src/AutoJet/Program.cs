@@ -60,7 +60,7 @@ namespace AutoJet
                 using (Mutex onlyOneInstanceMutex = new Mutex(true, "AutoJet", out dummy))
                 {
                     // Set path to autojet at settingsKeeper
-                    string autoJetPath = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\AutoJet.exe";
+                    string autoJetPath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "AutoJet.exe");
                     settingsKeeper.SetEntry(JetVersion.ProgramName + ".SaveLocationAutoJet",autoJetPath);
 
                     // Get arguments
