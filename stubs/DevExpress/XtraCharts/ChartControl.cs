@@ -183,12 +183,28 @@ namespace DevExpress.XtraCharts
             var radius = Math.Min(area.Width, area.Height) * (outside ? 0.3f : 0.45f);
             var center = new PointF(area.Left + area.Width / 2f, area.Top + area.Height / 2f);
             var pie = new RectangleF(center.X - radius, center.Y - radius, radius * 2, radius * 2);
+            var view = (series.View ?? Template.View) as Pie3DSeriesView;
+            var depth = view == null || view.Flat || view.Doughnut ? 0 : (int)(radius * 0.25f);
+            pie.Inflate(0, -depth);
             var beforeHole = g.Save();
-            if (((series.View ?? Template.View) as Pie3DSeriesView)?.Doughnut == true)
+            if (view?.Doughnut == true)
             {
                 var hole = new GraphicsPath();
                 hole.AddEllipse(center.X - radius / 2, center.Y - radius / 2, radius, radius);
                 g.SetClip(hole, CombineMode.Exclude);
+            }
+            for (int d = depth; d > 0; d--)
+            {
+                var side = -90f;
+                for (int i = 0; i < points.Count; i++)
+                {
+                    var sweep = (float)(360 * points[i].Value / total);
+                    using (var brush = new SolidBrush(ControlPaint.Dark(ColorOf(i))))
+                    {
+                        g.FillPie(brush, pie.X, pie.Y + d, pie.Width, pie.Height, side, sweep);
+                    }
+                    side += sweep;
+                }
             }
             var start = -90f;
             var middles = new List<double>();

@@ -68,10 +68,11 @@ namespace DevExpress.XtraCharts
     {
     }
 
-    /// <summary>A pie (drawn flat); as a doughnut after ChangeView(Doughnut3D).</summary>
+    /// <summary>A pie with depth; flat after ChangeView(Pie), a flat doughnut after ChangeView(Doughnut3D).</summary>
     public class Pie3DSeriesView : SeriesViewBase
     {
         internal bool Doughnut;
+        internal bool Flat;
 
         public double ExplodedDistancePercentage { get; set; }
         public PieExplodeMode ExplodeMode { get; set; }
@@ -194,7 +195,7 @@ namespace DevExpress.XtraCharts
 
         public void ChangeView(ViewType viewType)
         {
-            View = new Pie3DSeriesView { Doughnut = viewType == ViewType.Doughnut3D };
+            View = new Pie3DSeriesView { Doughnut = viewType == ViewType.Doughnut3D, Flat = viewType == ViewType.Pie };
             Changed?.Invoke(this, EventArgs.Empty);
         }
     }
