@@ -45,7 +45,7 @@ namespace JalneRia.Defragmentation
                     Logger.LogDebug("Drive initialized "+fetchedDI.Name);
 
                     string driveLetter = fetchedDI.Name.TrimEnd('\\');
-                    DriveObject driveObject = new DriveObject(finishedVolumes, driveLetter, fetchedDI.DriveFormat, fetchedDI.TotalSize, fetchedDI.AvailableFreeSpace, fetchedDI.VolumeLabel, false);
+                    DriveObject driveObject = new DriveObject(finishedVolumes, driveLetter, fetchedDI.DriveFormat, fetchedDI.TotalSize, fetchedDI.AvailableFreeSpace, fetchedDI.VolumeLabel, ssd.IsSsd(driveLetter));
                     driveObject.SaveDefragmentationTimeEvent += SaveDefragmentationTimeEventHandler;
                     // Without a LoadSaveSchedule no drive is added, so driveObjects stays empty.
                     if (loadSave == null)
