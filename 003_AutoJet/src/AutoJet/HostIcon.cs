@@ -285,7 +285,7 @@ namespace AutoJet
         {
             this.menuItemAutoJetActive.Checked = !this.menuItemAutoJetActive.Checked;
 
-            string applicationFullname = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\AutoJet.exe";
+            string applicationFullname = Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "AutoJet.exe");
             AutoStart autoStart = new AutoStart("AutoJet", applicationFullname);
             bool showMessageBox = false;
             if (!this.menuItemAutoJetActive.Checked && autoStart.EnabledThroughTaskPlanner && DialogResult.Yes == MessageBox.Show(language.GetEntry(JetVersion.ProgramName + ".AutoJet.DeactivateAutoJet"), "Autostart", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
