@@ -406,6 +406,11 @@ namespace JalneRia.GUI
 			this.bar3.DockCol = 0;
 			this.bar3.DockRow = 0;
 			this.bar3.DockStyle = DevExpress.XtraBars.BarDockStyle.Bottom;
+			this.bar3.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.navBtnJetThis),
+            new DevExpress.XtraBars.LinkPersistInfo(this.navBtnDefragmentSmart),
+            new DevExpress.XtraBars.LinkPersistInfo(this.navBtnAnalyze),
+            new DevExpress.XtraBars.LinkPersistInfo(this.navBtnInfo)});
 			this.bar3.OptionsBar.AllowQuickCustomization = false;
 			this.bar3.OptionsBar.DrawDragBorder = false;
 			this.bar3.OptionsBar.UseWholeRow = true;

@@ -294,6 +294,7 @@ namespace DevExpress.XtraBars
     public class LinksInfo
     {
         readonly BarItemLinkCollection links;
+        internal readonly List<LinkPersistInfo> Pending = new List<LinkPersistInfo>();
 
         internal LinksInfo(BarItemLinkCollection links)
         {
@@ -304,7 +305,14 @@ namespace DevExpress.XtraBars
         {
             foreach (var info in infos)
             {
-                links.Add(info.Item);
+                if (links == null)
+                {
+                    Pending.Add(info);
+                }
+                else
+                {
+                    links.Add(info.Item);
+                }
             }
         }
     }
@@ -379,6 +387,9 @@ namespace DevExpress.XtraBars
     {
         internal readonly ToolStrip Strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = System.Windows.Forms.DockStyle.Fill };
 
+        /// <summary>Linked when the manager's initialisation ends, as the items are set up after the bar.</summary>
+        public LinksInfo LinksPersistInfo { get; } = new LinksInfo(null);
+
         public string BarName { get; set; }
         public BarCanDockStyle CanDockStyle { get; set; }
         public int DockCol { get; set; }
@@ -444,6 +455,8 @@ namespace DevExpress.XtraBars
         {
             foreach (var bar in Bars)
             {
+                var links = new BarItemLinkCollection(bar.Strip.Items, LinkKind.Status);
+                bar.LinksPersistInfo.Pending.ForEach(info => links.Add(info.Item));
                 var dock = DockControls.Find(d => d.Dock == DockStyle.Bottom);
                 if (dock != null && bar.Strip.Parent == null)
                 {
