@@ -3,10 +3,12 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using AbSettingsKeeper;
 using JalneRia.DefragCore;
 using JalneRia.Defragmentation.Types;
 using JalneRia.DefragCore.DllHandling;
+using JalneRia.GUI;
 using JalneRia.Reports;
 using Xunit;
 
@@ -92,7 +94,33 @@ namespace JalneRia.Tests
                 Assert.NotNull(form.SettingsKeeper.GetEntry("DefragTimestamp:" + drive.DriveLetter + drive.Filesystem + drive.TotalSize + "ONLY_DEFRAG.Year"));
             }
         }
-    
+
+        [Fact]
+        public void TheTasksMenuOfADriveTileDefragmentsItsDrive()
+        {
+            using (MainForm form = MainProgramTests.BuildMainForm())
+            {
+                DriveControl tile = form.driveControls[0];
+                DriveObject drive = tile.DriveObject;
+                ToolStripSplitButton tasks = tile.Controls.OfType<Control>().SelectMany(c => c.Controls.OfType<ToolStrip>())
+                    .SelectMany(s => s.Items.OfType<ToolStripSplitButton>()).Single();
+                tasks.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == form.language.GetEntry("JalneRia.DriveControl.ButtonDefrag")).PerformClick();
+
+                DateTime started = DateTime.Now;
+                while (drive.SessionStatus != SessionStatusOpts.defragmenting && DateTime.Now - started < TimeSpan.FromSeconds(20))
+                {
+                    Application.DoEvents();
+                }
+                Assert.Equal(SessionStatusOpts.defragmenting, drive.SessionStatus);
+                drive.Stop();
+                while (drive.SessionStatus != SessionStatusOpts.stopped && DateTime.Now - started < TimeSpan.FromMinutes(1))
+                {
+                    Application.DoEvents();
+                }
+                Assert.Equal(SessionStatusOpts.stopped, drive.SessionStatus);
+            }
+        }
+
         [Fact]
         public void ARunPausesResumesAndStopsEarly()
         {
