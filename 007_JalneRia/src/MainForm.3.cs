@@ -230,6 +230,10 @@ namespace JalneRia
         /// </summary>
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Application.Exit below raises this event again; Mono's Exit does not skip that
+            // nested call as Windows' does, so it would close again and again without end.
+            if (closing) return;
+            closing = true;
             // first asynchrone useful things
             System.Threading.ThreadPool.QueueUserWorkItem(delegate
                                                               {

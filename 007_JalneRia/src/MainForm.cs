@@ -90,6 +90,7 @@ namespace JalneRia
       public bool animateDogFlag;
       private bool ShowMinimizedFormFlag = false;
       private bool defragIsPaused = false;
+      private bool closing;
       private readonly object synclock3 = new object();
 
       private JalneRiaConsole console=null;
