@@ -143,7 +143,8 @@ namespace JalneRia.GUI.Clusters
 
         protected override void Dispose(bool disposing)
         {
-            lock (_paintArrayLock)
+            // No wait for the paint lock here: a paint pass holds it while it waits for this
+            // thread to draw, which Windows lets through while this thread waits, Mono never.
             {
                 if (disposing && (this.components != null))
                 {
