@@ -584,6 +584,9 @@ namespace JalneRia{
                             RegisterWindowsPowerEventHandlers();
 
                             Application.Run(frmMain);
+                            // Windows ends the remaining background threads with the process. Mono
+                            // aborts them and waits; their handlers would report the abort as a bug.
+                            Environment.Exit(0);
                         }
                         catch (Exception ex)
                         {
