@@ -24,5 +24,21 @@ namespace JalneRia.Tests
             Assert.True(DateTimeHelper.TimeStampExists(JetVersion.JdUpdateConstant, keeper));
             Assert.False(TorviRix.ScheduleTask.StaticJobIsScheduled("JalneRia Schedule"));
         }
+
+        [Fact]
+        public void UninstallRemovesTheStartCheckAndAutoJetTasks()
+        {
+            var keeper = new SettingsKeeper(ManagerType.XmlFile, "JalneRia", true);
+            keeper.SetEntry(JetVersion.ProgramName + ".SaveLocationAutoJet", "/opt/AutoJet.exe");
+            new TaskScheduler.ScheduledTasks().CreateTask("JalneRia Schedule").Save();
+            new TaskScheduler.ScheduledTasks().CreateTask("AutoJet").Save();
+
+            typeof(MainForm).Assembly.GetType("JalneRia.Program")
+                .GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static)
+                .Invoke(null, new object[] { new[] { "-uninstall" } });
+
+            Assert.False(TorviRix.ScheduleTask.StaticJobIsScheduled("JalneRia Schedule"));
+            Assert.False(TorviRix.ScheduleTask.StaticJobIsScheduled("AutoJet"));
+        }
     }
 }
