@@ -95,6 +95,17 @@ namespace JalneRia.Tests
             }
         }
 
+        /// <summary>Lets the window work until the drive reaches the status or the time is up.</summary>
+        private static void WaitForStatus(DriveObject drive, SessionStatusOpts status, TimeSpan limit)
+        {
+            DateTime started = DateTime.Now;
+            while (drive.SessionStatus != status && DateTime.Now - started < limit)
+            {
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
+        }
+
         [Fact]
         public void TheTasksMenuOfADriveTileDefragmentsItsDrive()
         {
@@ -106,17 +117,10 @@ namespace JalneRia.Tests
                     .SelectMany(s => s.Items.OfType<ToolStripSplitButton>()).Single();
                 tasks.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == form.language.GetEntry("JalneRia.DriveControl.ButtonDefrag")).PerformClick();
 
-                DateTime started = DateTime.Now;
-                while (drive.SessionStatus != SessionStatusOpts.defragmenting && DateTime.Now - started < TimeSpan.FromSeconds(20))
-                {
-                    Application.DoEvents();
-                }
+                WaitForStatus(drive, SessionStatusOpts.defragmenting, TimeSpan.FromSeconds(20));
                 Assert.Equal(SessionStatusOpts.defragmenting, drive.SessionStatus);
                 drive.Stop();
-                while (drive.SessionStatus != SessionStatusOpts.stopped && DateTime.Now - started < TimeSpan.FromMinutes(1))
-                {
-                    Application.DoEvents();
-                }
+                WaitForStatus(drive, SessionStatusOpts.stopped, TimeSpan.FromMinutes(1));
                 Assert.Equal(SessionStatusOpts.stopped, drive.SessionStatus);
             }
         }
@@ -139,11 +143,7 @@ namespace JalneRia.Tests
                     Thread.Sleep(1000);
                     DefragCoreInterface.PauseDefrag();
                     drive.Stop();
-                    while (drive.SessionStatus != SessionStatusOpts.stopped && DateTime.Now - started < TimeSpan.FromMinutes(2))
-                    {
-                        System.Windows.Forms.Application.DoEvents();
-                        Thread.Sleep(100);
-                    }
+                    WaitForStatus(drive, SessionStatusOpts.stopped, TimeSpan.FromMinutes(2) - (DateTime.Now - started));
                 }
                 finally
                 {
