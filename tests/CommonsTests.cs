@@ -39,26 +39,11 @@ namespace JalneRia.Tests
             {
                 Store.RemoveEntry(JetVersion.JdUpdateConstant + "." + part);
             }
-            if (date != default(DateTime))
-            {
-                Store.SetEntry(JetVersion.JdUpdateConstant + ".Year", date.Year.ToString());
-                Store.SetEntry(JetVersion.JdUpdateConstant + ".Month", date.Month.ToString());
-                Store.SetEntry(JetVersion.JdUpdateConstant + ".Day", date.Day.ToString());
-                Store.SetEntry(JetVersion.JdUpdateConstant + ".Hour", date.Hour.ToString());
-                Store.SetEntry(JetVersion.JdUpdateConstant + ".Minute", date.Minute.ToString());
-            }
-        }
-
-        [Fact]
-        public void FirstStartRecordsTheDateAndShowsEveryDayLeft()
-        {
-            StoreFirstStart(default(DateTime));
-
-            string text = ShowTrial(out Color color);
-
-            Assert.StartsWith(JetVersion.DefaultTestVersionFreeDays + " ", text);
-            Assert.True(DateTimeHelper.TimeStampExists(JetVersion.JdUpdateConstant, Store));
-            Assert.True(Suggestion.AdditionalFeaturesSet);
+            Store.SetEntry(JetVersion.JdUpdateConstant + ".Year", date.Year.ToString());
+            Store.SetEntry(JetVersion.JdUpdateConstant + ".Month", date.Month.ToString());
+            Store.SetEntry(JetVersion.JdUpdateConstant + ".Day", date.Day.ToString());
+            Store.SetEntry(JetVersion.JdUpdateConstant + ".Hour", date.Hour.ToString());
+            Store.SetEntry(JetVersion.JdUpdateConstant + ".Minute", date.Minute.ToString());
         }
 
         [Fact]

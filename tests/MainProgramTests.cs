@@ -1,16 +1,24 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
+using AbInfoForms.Forms;
 using AbSettingsKeeper;
 using AbSettingsKeeper.Managers;
+using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
+using JalneRia.Commons;
+using JalneRia.Commons.GUI;
+using JalneRia.Commons.Helper;
+using JalneRia.InfoForms;
 using Xunit;
 
 namespace JalneRia.Tests
 {
     public class MainProgramTests
     {
-        internal static MainForm BuildMainForm()
+        /// <summary>Builds the main window as Program.Main does; the user closes the trial dialog by OK and, on a first start, the full-version offer.</summary>
+        internal static MainForm BuildMainForm(Action<TestVersionForm> seeTrial = null)
         {
             var keeper = new SettingsKeeper(ManagerType.XmlFile, "JalneRia", true);
             var flexTrans = new AbFlexTrans.AbFlexTrans();
@@ -19,7 +27,19 @@ namespace JalneRia.Tests
             Type program = typeof(MainForm).Assembly.GetType("JalneRia.Program");
             program.GetField("staticSettingsKeeper").SetValue(null, keeper);
             program.GetField("staticLanguage").SetValue(null, flexTrans.CurrentLanguageInfo);
-            return new MainForm(keeper, flexTrans);
+            foreach (string price in new[] { "PriceFull", "PriceFullDollar", "PricePlatinum", "PricePlatinumDollar", "PriceUpgradeFromFull", "PriceUpgradeFromFullDollar" })
+            {
+                keeper.SetEntry("JalneRia." + price, "1");
+            }
+            MainForm form = null;
+            Dialogs.Handle<TestVersionForm>(
+                () => Dialogs.Handle<EnableTestPeriodForm>(() => form = new MainForm(keeper, flexTrans), offer => offer.Close()),
+                trial =>
+                {
+                    seeTrial?.Invoke(trial);
+                    Dialogs.Field<SimpleButton>(trial, "simpleButtonOK").PerformClick();
+                });
+            return form;
         }
 
         [Fact]
@@ -33,6 +53,45 @@ namespace JalneRia.Tests
                 Assert.Equal(fixedDrives, form.driveControls.Count);
                 var tabs = Dialogs.Field<TabbedControlGroup>(form, "tabbedControlGroupDrives");
                 Assert.Equal(form.DriveObjects.Select(d => d.DriveLetter), tabs.TabPages.Cast<LayoutControlGroup>().Where(p => p.Visibility != DevExpress.XtraLayout.Utils.LayoutVisibility.Never).Select(p => p.Text));
+            }
+        }
+
+        [Fact]
+        public void TheTrialShowsItsDaysLeftAndAfterThirtyDaysTheWindowCloses()
+        {
+            var ini = new SettingsKeeper(ManagerType.Ini, "JalneRia", true);
+            foreach (var part in new[] { "Year", "Month", "Day", "Hour", "Minute" })
+            {
+                ini.RemoveEntry(JetVersion.JdUpdateConstant + "." + part);
+            }
+            string daysLeft = null;
+            using (BuildMainForm(trial => daysLeft = Dialogs.Field<Control>(trial, "labelControlDayLeft").Text))
+            {
+                Assert.StartsWith(JetVersion.DefaultTestVersionFreeDays + " ", daysLeft);
+                Assert.True(DateTimeHelper.TimeStampExists(JetVersion.JdUpdateConstant, ini));
+            }
+
+            var keeper = new SettingsKeeper(ManagerType.XmlFile, "JalneRia", true);
+            string installed = JetVersion.ProgramName + JetVersion.INSTALLED_VERSION_CONSTANT;
+            keeper.SetEntry(installed, DateTime.Now.AddDays(-JetVersion.DefaultTestVersionFreeDays - 1));
+            try
+            {
+                bool upgradeShown = false;
+                MainForm form = null;
+                Dialogs.Handle<UpgradeFromFreeForm>(() => form = BuildMainForm(), upgrade =>
+                {
+                    upgradeShown = true;
+                    upgrade.Close();
+                });
+                form.Show();
+                Application.DoEvents();
+
+                Assert.True(upgradeShown);
+                Assert.True(form.IsDisposed);
+            }
+            finally
+            {
+                keeper.RemoveEntry(installed);
             }
         }
     }

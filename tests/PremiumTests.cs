@@ -123,26 +123,24 @@ namespace JalneRia.Tests
         [Fact]
         public void UnderAnEditionWithoutItTheRegistryDefragOffersTheUpgrade()
         {
-            var typeKind = typeof(DefragSuggestion.Suggestion).GetField("typeKind", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static;
+            var typeKind = typeof(DefragSuggestion.Suggestion).GetField("typeKind", flags);
             object shipped = typeKind.GetValue(null);
             bool offered = false;
-            using (MainForm main = MainProgramTests.BuildMainForm())
+            try
             {
-                // The prices Program.Main writes on every start.
-                foreach (string price in new[] { "PricePlatinum", "PricePlatinumDollar", "PriceUpgradeFromFull", "PriceUpgradeFromFullDollar" })
+                // A start of the free edition, which has no trial.
+                typeKind.SetValue(null, AbCommons.Enums.LicenseTypeEnum.LICENSE_FREE);
+                typeof(DefragSuggestion.Suggestion).GetField("additionalFeaturesSet", flags).SetValue(null, false);
+                using (MainForm main = MainProgramTests.BuildMainForm())
                 {
-                    main.SettingsKeeper.SetEntry("JalneRia." + price, "1");
-                }
-                try
-                {
-                    typeKind.SetValue(null, AbCommons.Enums.LicenseTypeEnum.LICENSE_FREE);
                     Dialogs.Handle<InfoForms.UpgradeFromFullForm>(() => typeof(MainForm).GetMethod("ribBtnDefragRegistry_ItemClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                         .Invoke(main, new object[] { null, null }), form => { offered = true; form.Close(); });
                 }
-                finally
-                {
-                    typeKind.SetValue(null, shipped);
-                }
+            }
+            finally
+            {
+                typeKind.SetValue(null, shipped);
             }
             Assert.True(offered);
         }

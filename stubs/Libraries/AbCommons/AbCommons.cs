@@ -7,7 +7,6 @@ namespace AbCommons.Enums
     public enum LicenseTypeEnum
     {
         Free,
-        FreeVersion,
         Full,
         ProVersion,
         Professional,
@@ -19,6 +18,7 @@ namespace AbCommons.Enums
         LICENSE_GOLD,
         LICENSE_CONSUMER_RENAMING,
         LICENSE_PERSONAL_CARING,
+        FreeVersion = LICENSE_PERSONAL_CARING,
         LICENSE_PERSONAL_DEFRAG,
         FREE,
         FULL,
