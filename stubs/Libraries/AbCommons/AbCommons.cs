@@ -41,7 +41,7 @@ namespace AbCommons.Internet
         {
             try
             {
-                Process.Start(url);
+                Process.Start(new ProcessStartInfo("xdg-open", "\"" + url + "\"") { UseShellExecute = false });
             }
             catch (Exception ex)
             {
