@@ -33,12 +33,18 @@ namespace JalneRia.Tests
             return text;
         }
 
-        private static void StoreFirstStart(DateTime date)
+        /// <summary>Removes the stored first-start date, as before the first start.</summary>
+        internal static void RemoveFirstStart()
         {
             foreach (var part in new[] { "Year", "Month", "Day", "Hour", "Minute" })
             {
                 Store.RemoveEntry(JetVersion.JdUpdateConstant + "." + part);
             }
+        }
+
+        private static void StoreFirstStart(DateTime date)
+        {
+            RemoveFirstStart();
             Store.SetEntry(JetVersion.JdUpdateConstant + ".Year", date.Year.ToString());
             Store.SetEntry(JetVersion.JdUpdateConstant + ".Month", date.Month.ToString());
             Store.SetEntry(JetVersion.JdUpdateConstant + ".Day", date.Day.ToString());

@@ -59,16 +59,12 @@ namespace JalneRia.Tests
         [Fact]
         public void TheTrialShowsItsDaysLeftAndAfterThirtyDaysTheWindowCloses()
         {
-            var ini = new SettingsKeeper(ManagerType.Ini, "JalneRia", true);
-            foreach (var part in new[] { "Year", "Month", "Day", "Hour", "Minute" })
-            {
-                ini.RemoveEntry(JetVersion.JdUpdateConstant + "." + part);
-            }
+            TrialTests.RemoveFirstStart();
             string daysLeft = null;
             using (BuildMainForm(trial => daysLeft = Dialogs.Field<Control>(trial, "labelControlDayLeft").Text))
             {
                 Assert.StartsWith(JetVersion.DefaultTestVersionFreeDays + " ", daysLeft);
-                Assert.True(DateTimeHelper.TimeStampExists(JetVersion.JdUpdateConstant, ini));
+                Assert.True(DateTimeHelper.TimeStampExists(JetVersion.JdUpdateConstant, new SettingsKeeper(ManagerType.Ini, "JalneRia", true)));
             }
 
             var keeper = new SettingsKeeper(ManagerType.XmlFile, "JalneRia", true);
