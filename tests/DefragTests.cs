@@ -81,15 +81,26 @@ namespace JalneRia.Tests
                 DriveObject drive = form.DriveObjects[0];
                 var finished = new ManualResetEvent(false);
                 drive.actionFinished += (s, e) => finished.Set();
+                // A task list goes on at FINISHED; the run's report must be handed on before that.
+                bool reportedBeforeFinishedStep = false;
+                var finishedStep = new ManualResetEvent(false);
+                drive.ActionStepChanged += a =>
+                {
+                    if (a != DefragStatusControl.ACTIONS.FINISHED)
+                        return;
+                    reportedBeforeFinishedStep = finished.WaitOne(0);
+                    finishedStep.Set();
+                };
                 LoadSaveReports.Load();
                 int reports = LoadSaveReports.Reports.Count(r => r.reportType == ReportType.Defrag);
 
                 drive.StartDefrag(false, DefragStrategies.ONLY_DEFRAG, 100, DateTime.Now.AddHours(1));
 
-                while (!finished.WaitOne(100))
+                while (!finishedStep.WaitOne(100))
                 {
                     System.Windows.Forms.Application.DoEvents();
                 }
+                Assert.True(reportedBeforeFinishedStep);
                 Assert.Equal(reports + 1, LoadSaveReports.Reports.Count(r => r.reportType == ReportType.Defrag));
                 Assert.NotNull(form.SettingsKeeper.GetEntry("DefragTimestamp:" + drive.DriveLetter + drive.Filesystem + drive.TotalSize + "ONLY_DEFRAG.Year"));
             }

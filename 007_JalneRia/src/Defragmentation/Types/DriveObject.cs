@@ -629,8 +629,8 @@ namespace JalneRia.Defragmentation.Types
 
             SessionStatus = SessionStatusOpts.analyzed;
             RaiseProgress("ac");
-            RaiseActionStep(DefragStatusControl.ACTIONS.FINISHED);
             RaiseActionFinished(SuccessFormEnum.Analyze);
+            RaiseActionStep(DefragStatusControl.ACTIONS.FINISHED);
         }
 
         private void Defragment(Run run, bool jetSmart, DefragStrategies defragStrategy, int priority, DateTime defragEndTime)
@@ -715,8 +715,8 @@ namespace JalneRia.Defragmentation.Types
 
             SessionStatus = SessionStatusOpts.defragmented;
             RaiseProgress("c");
-            RaiseActionStep(DefragStatusControl.ACTIONS.FINISHED);
             RaiseActionFinished(SuccessFormEnum.Defrag);
+            RaiseActionStep(DefragStatusControl.ACTIONS.FINISHED);
         }
 
         private void DefragmentFileList(Run run, List<string> files, bool jetSmart, SuccessFormEnum success)
