@@ -149,6 +149,8 @@ namespace AutoJet
             }
             catch (Exception exc)
             {
+                if (bugReportManager == null)
+                    throw;
                 bugReportManager.Show(exc);
             }
         }
