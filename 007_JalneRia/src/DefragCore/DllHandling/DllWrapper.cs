@@ -112,7 +112,7 @@ namespace JalneRia.DefragCore.DllHandling {
         /// <param name="currentDrive">Das zu defragmentierende Laufwerk</param>
         public static void Defragment(string scriptName, DefragStatisticsCreated statisticsCreatedCallback, NewClustermapGenerated newMapCallback, DefragStrategies defragStrategy, DriveObject currentDrive) {
             //eine zuvor gestartete Defragmentierung anhalten
-            if (_defragStartedBefore) {
+            if (_defragStartedBefore && ptr != IntPtr.Zero) {
                 // A previous run on the shared context is stopped three times with 500 ms pauses.
                 // Failures are only logged, so the new run always goes ahead.
                 try {
@@ -129,6 +129,7 @@ namespace JalneRia.DefragCore.DllHandling {
                 }
             }
 
+            lock (syncLock3) {
             //callback setzen (nachdem stop-Events ausgeführt wurden)
             callback = statisticsCreatedCallback;
             NewMapCallback = newMapCallback;
@@ -220,6 +221,8 @@ namespace JalneRia.DefragCore.DllHandling {
                 try {
                     MydCleanup(ptr);
                 } catch {}
+                ptr = IntPtr.Zero;
+            }
             }
         }
 
@@ -560,11 +563,13 @@ namespace JalneRia.DefragCore.DllHandling {
                 data[i] = new DiskmapDrawStruct {Flags = 1, Lcn = 0, Size = 0};
             }
 
-            IntPtr dataPtr = Marshal.UnsafeAddrOfPinnedArrayElement(data, 0);
+            GCHandle dataHandle = GCHandle.Alloc(data, GCHandleType.Pinned);
+            IntPtr dataPtr = dataHandle.AddrOfPinnedObject();
             ulong itemsCount = (ulong) data.Length;
             ulong startValue = 0;
             ulong itemsLoaded;
 
+            try {
             do {
                 // Each call fills up to 10000 entries from startValue, which then advances by the
                 // number returned.
@@ -595,6 +600,9 @@ namespace JalneRia.DefragCore.DllHandling {
 
             NewMapCallback(subData, CurrentDrive);
             dataPtr = IntPtr.Zero;
+            } finally {
+                dataHandle.Free();
+            }
         }
 
         /// <summary>
