@@ -134,9 +134,10 @@ namespace JalneRia.Defragmentation.DefragmentDrives{
                         // Each call writes from the start of the block again, so the read pointer
                         // is reset first.
                         dllMemory = basePtr;
-                        // The resume VCN is copied into the local that gch pins, so the next call
+                        // The resume VCN is copied into the boxed value that gch pins, so the next call
                         // starts after the extents already read.
                         i64StartingVCN = Helpers.Int64FromLargeInteger(oStartVCN);
+                        Marshal.WriteInt64(pNumberPtrs, i64StartingVCN);
                         //Calling DLL to populate dllMemory buffer
                         Win32.DeviceIoControl(
                                         fHandle,
@@ -177,7 +178,7 @@ namespace JalneRia.Defragmentation.DefragmentDrives{
                             fClusterDummy.FileName = "unusable";
 
                             fClustersList[j] = fClusterDummy;
-                            continue;
+                            goto NextFile;
                         }
                             rPtr.Extents = new Extent[rPtr.ExtentCount];
 
@@ -240,6 +241,7 @@ namespace JalneRia.Defragmentation.DefragmentDrives{
 					Win32.CloseHandle(fHandle);
                     fClustersList[j] = fClusters;
                     Logger.LogDebug("Analysing Phase 16");
+                NextFile: ;
                       
 				}
             }
@@ -475,7 +477,7 @@ namespace JalneRia.Defragmentation.DefragmentDrives{
 			LARGE_INTEGER lFileLLN, lVCN;
 			// The first two characters of the path, such as "C:", name the volume.
 			IntPtr hVolume = OpenVolume(fileName.Substring(0,2));
-			if (hVolume == IntPtr.Zero)
+			if (hVolume == IntPtr.Zero || hVolume.ToInt64() == Win32.INVALID_HANDLE_VALUE)
 			{
 				nError = Marshal.GetLastWin32Error();
 				Logger.LogError(String.Format("Failed to open volume; ErrorNumber: {0}", nError));
@@ -725,7 +727,7 @@ namespace JalneRia.Defragmentation.DefragmentDrives{
 
 
             IntPtr hVolume = OpenVolume(volumeName);
-            if (hVolume == IntPtr.Zero)
+            if (hVolume == IntPtr.Zero || hVolume.ToInt64() == Win32.INVALID_HANDLE_VALUE)
             {
                 // A null result means the volume could not be opened; callers get no empty list in
                 // that case.
