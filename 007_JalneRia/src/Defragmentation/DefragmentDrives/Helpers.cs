@@ -18,7 +18,7 @@ namespace JalneRia.Defragmentation.DefragmentDrives
 		internal static long Int64FromLargeInteger(Win32_API.LARGE_INTEGER l)
 		{
 			long returnInt;
-			returnInt=(long) l.HighWORD + (long)l.LowWORD;
+			returnInt=((long) l.HighWORD << 32) | ((long)l.LowWORD & 0xFFFFFFFFL);
 			return returnInt;
 		}
 		internal static int LoWord(long dwValue)
