@@ -194,8 +194,9 @@ namespace JalneRia.GUI.Clusters
                 ClusterColor oldColor = this._clusterArray[i];
                 if (oldColor == color)
                 {
-                    return;
+                    continue;
                 }
+                this._clusterArray[i] = color;
                 this.DrawCluser(color, this._clusterLocationArray[i], this.CreateGraphics());
             }
         }
