@@ -40,11 +40,12 @@ namespace JalneRia.GUI
                 this.currentAction = value;
                 this.SetCurrentActionPictures();
 
-                // The static pause flag is cleared at the end of a run, so the next pause click
-                // starts a pause instead of being counted as a resume.
+                // The static pause flag and pause total are cleared at the end of a run, so the next
+                // pause click starts a pause instead of being counted as a resume.
                 if (value == ACTIONS.FINISHED)
                 {
                     _pausedFlag = false;
+                    _pauseDuration = TimeSpan.Zero;
                     this.abGaugeControl1.Percent = 100;
                 }
             }
@@ -454,7 +455,7 @@ namespace JalneRia.GUI
             // it while paused resumes the run before the stop is requested.
             if (defragPaused)
             {
-                JalneRia.DefragCore.DefragCoreInterface.PauseDefrag();
+                TPauseDefrag();
                 this.btnPause.Enabled = false;
                 this.simpleButtonStop.Enabled = false;
             }
@@ -495,7 +496,7 @@ namespace JalneRia.GUI
 
             if (defragPaused)
             {
-                JalneRia.DefragCore.DefragCoreInterface.PauseDefrag();
+                TPauseDefrag();
                 this.btnPause.Enabled = false;
                 this.simpleButtonStop.Enabled = false;
             }
