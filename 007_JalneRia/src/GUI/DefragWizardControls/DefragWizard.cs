@@ -255,12 +255,13 @@ namespace JalneRia.GUI.DefragWizardControls
 
             foreach (DriveObject drive in selectedDrives)
 			{
-                DefragTask task = new DefragTask(DefragTaskType.DefragmentDisk, drive, selectedAlgorithm, maxDefragEndTime);
-				taskList.Add(task);
-
                 // Rewrite automatic defragmentation with concrete strategy
-                if (selectedAlgorithm == DefragStrategies.AUTOMATIC)
-                    selectedAlgorithm = DefragCoreInterface.GetBestDefragStrategy(drive);
+                DefragStrategies driveAlgorithm = selectedAlgorithm;
+                if (driveAlgorithm == DefragStrategies.AUTOMATIC)
+                    driveAlgorithm = DefragCoreInterface.GetBestDefragStrategy(drive);
+
+                DefragTask task = new DefragTask(DefragTaskType.DefragmentDisk, drive, driveAlgorithm, maxDefragEndTime);
+				taskList.Add(task);
 			}
 
 			// Defrag system files and registry?
