@@ -36,7 +36,7 @@ namespace JalneRia.GUI.DriveInfo
         {
             foreach (DriveControl driveControl in registeredDriveControls)
             {
-                driveControl.Enter -= this.showDriveControlInfos;
+                driveControl.DriveSelect -= new DriveSelectionEventHandler(this.showDriveControlInfos);
             }
 
         }
@@ -134,6 +134,13 @@ namespace JalneRia.GUI.DriveInfo
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                foreach (DriveControl driveControl in registeredDriveControls)
+                {
+                    driveControl.DriveSelect -= new DriveSelectionEventHandler(this.showDriveControlInfos);
+                }
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
