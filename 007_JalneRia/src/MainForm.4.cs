@@ -95,6 +95,7 @@ namespace JalneRia
 			// the same keys.
 			lblMessageList[driveObjectIndex].Visibility = On;
 			prgStatusList[driveObjectIndex].Visibility = On;
+			clusterControls[driveObjectIndex].Visible = true;
 			if (setTab) tabbedControlGroupDrives.SelectedTabPageIndex = driveObjectIndex;
 
             BarItemVisibility Off = BarItemVisibility.Never;
