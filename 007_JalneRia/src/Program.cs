@@ -113,6 +113,7 @@ namespace JalneRia{
                 // This catches exceptions left unhandled on any thread and passes them to
                 // BugreportManagerCall.
                 AppDomain.CurrentDomain.UnhandledException += UnhandledException;
+                Application.ThreadException += Application_ThreadException;
 
 
                 //Einstellungen auslesen
@@ -768,7 +769,7 @@ namespace JalneRia{
             RegistryKey controlKey = Registry.LocalMachine;
             controlKey = controlKey.OpenSubKey(@"SYSTEM\CurrentControlSet\Control");
 
-            RegistryKey key = controlKey.OpenSubKey(@"Session Manager", true);
+            RegistryKey key = controlKey.OpenSubKey(@"Session Manager");
             // BootExecute is a multi-string value, so it reads back as string[].
             string[] bootexecuteValues = (string[]) key.GetValue(@"BootExecute");
             bool bootEntryPerformed = false;
