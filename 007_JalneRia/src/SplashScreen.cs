@@ -41,8 +41,8 @@ namespace JalneRia {
         /// </summary>
         public SplashScreen(LanguageInfo languageInfo){
             this.InitializeComponent();
-            // SetStatus and CloseForm touch this form from threads other than the splash thread.
-            // With this flag off, WinForms does not throw on such access.
+            // SetStatus and CloseForm are called from other threads and marshal onto the splash thread.
+            // With this flag off, WinForms does not throw on cross-thread access.
             Control.CheckForIllegalCrossThreadCalls = false;
 
             this.language = languageInfo;
@@ -76,7 +76,10 @@ namespace JalneRia {
 
         private static void ShowForm(object languageInfo)
         {
-            frmSplash = new SplashScreen((LanguageInfo)languageInfo);
+            SplashScreen form = new SplashScreen((LanguageInfo)languageInfo);
+            // Create the window handle on this thread so calls from other threads can be marshalled here.
+            System.IntPtr handle = form.Handle;
+            frmSplash = form;
             
             Application.Run(frmSplash);
         }
@@ -88,7 +91,12 @@ namespace JalneRia {
         /// </summary>
         public static void CloseForm()
         {
-            if (frmSplash == null) return;
+            if (frmSplash == null || frmSplash.IsDisposed) return;
+            if (frmSplash.InvokeRequired)
+            {
+                frmSplash.BeginInvoke(new MethodInvoker(CloseForm));
+                return;
+            }
 
             frmSplash.isClosing = true;
             frmSplash.timerOpacity.Enabled = true;
@@ -124,7 +132,12 @@ namespace JalneRia {
         /// </summary>
         /// <param name="newStatus">Anzuzeigender Status</param>
         public static void SetStatus(string newStatus){
-            if(frmSplash == null) return;
+            if(frmSplash == null || frmSplash.IsDisposed) return;
+            if(frmSplash.InvokeRequired)
+            {
+                frmSplash.BeginInvoke(new MethodInvoker(delegate { SetStatus(newStatus); }));
+                return;
+            }
 
             frmSplash.lblStatus.Text = newStatus;
 
