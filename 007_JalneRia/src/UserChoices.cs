@@ -73,8 +73,15 @@ internal class UserChoices
 	entry = MainForm.Instance.SettingsKeeper.GetEntry("ScheduleWizard.Algorithm");
 	if (entry == null)
 	    return;
-	// The saved algorithm text only decides whether to load anything. The value itself comes from
-	// the default strategy.
-	ScheduleAlgorithm = DefragCoreInterface.GetDefaultDefragStrategy(MainForm.Instance.SettingsKeeper);
+	// The saved algorithm text is read back into a strategy. The default strategy is used when
+	// the text cannot be read.
+	try
+	{
+	    ScheduleAlgorithm = (DefragStrategies)Enum.Parse(typeof(DefragStrategies), entry.Value, true);
+	}
+	catch (ArgumentException)
+	{
+	    ScheduleAlgorithm = DefragCoreInterface.GetDefaultDefragStrategy(MainForm.Instance.SettingsKeeper);
+	}
     }
 } //class UserChoices
