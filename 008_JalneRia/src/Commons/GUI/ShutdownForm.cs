@@ -32,7 +32,7 @@ namespace JalneRia.Commons.GUI
         {
             ShutdownForm dlg = new ShutdownForm(flag, language);
             dlg.StartTimer();
-            dlg.ShowDialog();
+            dlg.Dispose();
         }
 
         public ShutdownForm(ShutdownFlag flag, LanguageInfo language)
