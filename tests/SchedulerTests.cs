@@ -6,6 +6,9 @@ using AbSettingsKeeper.Managers;
 using DevExpress.XtraEditors;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraScheduler.UI;
+using JalneRia.DefragCore;
+using JalneRia.GUI;
+using JalneRia.GUI.Scheduling;
 using TaskScheduler;
 using TorviRix;
 using Xunit;
@@ -47,6 +50,27 @@ namespace JalneRia.Tests
                 Assert.False(ScheduleTask.StaticJobIsScheduled("SchedulerTest"));
                 Assert.Equal(language.GetEntry("TorteTro.TorviRix.NoTaskInfo"), scheduler.NextRunTimeString);
                 Assert.Null(keeper.GetEntry("JalneRia.SchedulerTest"));
+            }
+        }
+
+        [Fact]
+        public void TheTimePlanWizardShowsTheSavedAlgorithm()
+        {
+            using (MainForm form = MainProgramTests.BuildMainForm())
+            {
+                // As UserChoices.Save stores it.
+                form.SettingsKeeper.SetEntry("ScheduleWizard.Algorithm", "sort_by_name");
+                try
+                {
+                    using (var wizard = new TimePlanWizardForm())
+                    {
+                        Assert.Equal(DefragStrategies.SORT_BY_NAME, Dialogs.Field<ChooseAlgorithmControl>(wizard, "chooseAlgorithmControl1").SelectedAlgorithm);
+                    }
+                }
+                finally
+                {
+                    form.SettingsKeeper.RemoveEntry("ScheduleWizard.Algorithm");
+                }
             }
         }
 
