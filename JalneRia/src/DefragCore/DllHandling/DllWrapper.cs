@@ -24,14 +24,15 @@ namespace JalneRia.DefragCore.DllHandling {
         #region Static Fields
 
         /// <summary>
-        /// syncLock guards statistics refreshes and the reference that GetStatistics hands out.
-        /// syncLock2 guards cluster-map reads.
+        /// statisticsLock guards statistics refreshes and the reference that GetStatistics hands
+        /// out. clusterMapLock guards cluster-map reads. runLock lets one run at a time use the
+        /// engine context.
         /// </summary>
-        private static readonly object syncLock = new object();
+        private static readonly object statisticsLock = new object();
 
-        private static readonly object syncLock2 = new object();
+        private static readonly object clusterMapLock = new object();
 
-        private static readonly object syncLock3 = new object();
+        private static readonly object runLock = new object();
 
         /// <summary>
         /// These are System.Timers.Timer, so Elapsed runs on thread-pool threads and ticks can
@@ -68,7 +69,7 @@ namespace JalneRia.DefragCore.DllHandling {
 
         private static DefragStatistics statistics;
 
-        private static bool syncLock2used;
+        private static bool readingClusterMap;
 
         private static nint windowHandle;
 
@@ -129,7 +130,7 @@ namespace JalneRia.DefragCore.DllHandling {
                 }
             }
 
-            lock (syncLock3) {
+            lock (runLock) {
             //callback setzen (nachdem stop-Events ausgeführt wurden)
             callback = statisticsCreatedCallback;
             NewMapCallback = newMapCallback;
@@ -243,7 +244,7 @@ namespace JalneRia.DefragCore.DllHandling {
                 return;
             }
 
-            lock (syncLock) {
+            lock (statisticsLock) {
                 readingStatistics = true;
                 try {
                     FillStatisticsObject();
@@ -525,7 +526,7 @@ namespace JalneRia.DefragCore.DllHandling {
             DefragStatistics statistics;
             // The lock covers only reading the reference. The returned object is the same instance
             // that later refreshes keep changing.
-            lock (syncLock) {
+            lock (statisticsLock) {
                 statistics = DllWrapper.statistics;
             }
             return statistics;
@@ -538,18 +539,18 @@ namespace JalneRia.DefragCore.DllHandling {
         /// <param name="e"></param>
         private static void RefreshClusterMap(object sender, ElapsedEventArgs e) {
             // Same drop-if-busy pattern as the statistics refresh.
-            if (syncLock2used) {
+            if (readingClusterMap) {
                 return;
             }
 
-            lock (syncLock2) {
-                syncLock2used = true;
+            lock (clusterMapLock) {
+                readingClusterMap = true;
                 try {
                     GetClustermapData();
                 } catch (Exception ex) {
                     Logger.LogError(ex.ToString() + " : " + ex.StackTrace);
                 } finally {
-                    syncLock2used = false;
+                    readingClusterMap = false;
                 }
             }
         }
@@ -582,13 +583,13 @@ namespace JalneRia.DefragCore.DllHandling {
                 // below into an array of exactly its length. E.g. 25000 entries give callbacks of
                 // 10000, 10000 and 5000; with exactly 20000 the final call returns 0 and no short
                 // callback follows.
-                if (NewMapCallback != null && itemsLoaded == 10000) {
+                if (NewMapCallback != null && itemsLoaded == count) {
                     NewMapCallback(data, CurrentDrive);
                 }
             }
-                while (itemsLoaded == 10000);
+                while (itemsLoaded == count);
 
-            if (itemsLoaded < 0 || itemsLoaded > 10000) {
+            if (itemsLoaded < 0 || itemsLoaded > count) {
                 return;
             }
 
