@@ -53,11 +53,11 @@ namespace AutoJet
 
                 // Prevent multiple instances of AutoJet
                 bool hideIcon = false;
-                bool dummy;
-                // initiallyOwned is true and dummy becomes true only when this call created the
+                bool createdNew;
+                // initiallyOwned is true and createdNew becomes true only when this call created the
                 // mutex. The using block spans Application.Run, so the name stays held for as long
                 // as the tray icon runs.
-                using (Mutex onlyOneInstanceMutex = new Mutex(true, "AutoJet", out dummy))
+                using (Mutex onlyOneInstanceMutex = new Mutex(true, "AutoJet", out createdNew))
                 {
                     // Set path to autojet at settingsKeeper
                     string autoJetPath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "AutoJet.exe");
@@ -72,7 +72,7 @@ namespace AutoJet
 
                     // The path entry above is written before this check, so even an instance that
                     // exits here records where AutoJet.exe lives.
-                    if (!dummy)
+                    if (!createdNew)
                         // AutoJet is already running
                         return;
 
