@@ -76,7 +76,7 @@ namespace JalneRia.GUI
         private string locStrSecond = "second";
         private string locRemainingTime = "Remaining time for local drive";
 
-        private readonly object syncLock3 = new object();
+        private readonly object buttonsLock = new object();
         /// <summary>
         /// Distinct zone numbers reported since the last initial statistics; their count drives the
         /// zone label.
@@ -445,7 +445,7 @@ namespace JalneRia.GUI
         // stop me!
         private void simpleButtonStop_Click(object sender, EventArgs e)
         {
-            lock (this.syncLock3)
+            lock (this.buttonsLock)
             {
                 this.simpleButtonStop.Enabled = false;
             }
@@ -589,7 +589,7 @@ namespace JalneRia.GUI
             {
                 var now = DateTime.Now;
                 var untilNowPausedTime = now - _startPauseTimestamp;
-                _pauseDuration = _pauseDuration += untilNowPausedTime;
+                _pauseDuration += untilNowPausedTime;
             }
             JalneRia.DefragCore.DefragCoreInterface.PauseDefrag();
         }
@@ -608,7 +608,7 @@ namespace JalneRia.GUI
             this.simpleButtonStop.Enabled = true;
             if (paused)
             {
-                lock (this.syncLock3)
+                lock (this.buttonsLock)
                 {
                     this.btnPause.Image = JalneRia.Properties.Resources.Play1Pressed_32;
                 }
@@ -617,7 +617,7 @@ namespace JalneRia.GUI
             }
             else
             {
-                lock (this.syncLock3)
+                lock (this.buttonsLock)
                 {
                     this.btnPause.Image = JalneRia.Properties.Resources.Pause_32;
                 }
