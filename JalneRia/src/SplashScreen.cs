@@ -78,7 +78,7 @@ namespace JalneRia {
         {
             SplashScreen form = new SplashScreen((LanguageInfo)languageInfo);
             // Create the window handle on this thread so calls from other threads can be marshalled here.
-            System.IntPtr handle = form.Handle;
+            _ = form.Handle;
             frmSplash = form;
             
             Application.Run(frmSplash);

@@ -17,9 +17,7 @@ namespace JalneRia.Defragmentation.DefragmentDrives
 		}
 		internal static long Int64FromLargeInteger(Win32_API.LARGE_INTEGER l)
 		{
-			long returnInt;
-			returnInt=((long) l.HighWORD << 32) | ((long)l.LowWORD & 0xFFFFFFFFL);
-			return returnInt;
+			return ((long) l.HighWORD << 32) | ((long)l.LowWORD & 0xFFFFFFFFL);
 		}
 		internal static int LoWord(long dwValue)
 		{
