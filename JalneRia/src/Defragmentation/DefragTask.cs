@@ -40,7 +40,7 @@ namespace JalneRia.Defragmentation
 		private bool doNotPerform;
 		private static readonly object ShutdownSyncRoot = new object();
 		public bool shutdownModifier;
-		private statusBarProgressEvent w;
+		private statusBarProgressEvent statusBarHandlers;
 		public bool registryDefragComingUp = false;
 
 		/// <summary>
@@ -51,25 +51,25 @@ namespace JalneRia.Defragmentation
 		{
 			add
 			{
-				statusBarProgressEvent statusBarProgressEvent2 = w;
-				statusBarProgressEvent statusBarProgressEvent3;
+				statusBarProgressEvent current = statusBarHandlers;
+				statusBarProgressEvent expected;
 				do
 				{
-					statusBarProgressEvent3 = statusBarProgressEvent2;
-					var value2 = (statusBarProgressEvent) Delegate.Combine(statusBarProgressEvent3, value);
-					statusBarProgressEvent2 = Interlocked.CompareExchange(ref w, value2, statusBarProgressEvent3);
-				} while (statusBarProgressEvent2 != statusBarProgressEvent3);
+					expected = current;
+					var changed = (statusBarProgressEvent) Delegate.Combine(expected, value);
+					current = Interlocked.CompareExchange(ref statusBarHandlers, changed, expected);
+				} while (current != expected);
 			}
 			remove
 			{
-				statusBarProgressEvent statusBarProgressEvent2 = w;
-				statusBarProgressEvent statusBarProgressEvent3;
+				statusBarProgressEvent current = statusBarHandlers;
+				statusBarProgressEvent expected;
 				do
 				{
-					statusBarProgressEvent3 = statusBarProgressEvent2;
-					var value2 = (statusBarProgressEvent) Delegate.Remove(statusBarProgressEvent3, value);
-					statusBarProgressEvent2 = Interlocked.CompareExchange(ref w, value2, statusBarProgressEvent3);
-				} while (statusBarProgressEvent2 != statusBarProgressEvent3);
+					expected = current;
+					var changed = (statusBarProgressEvent) Delegate.Remove(expected, value);
+					current = Interlocked.CompareExchange(ref statusBarHandlers, changed, expected);
+				} while (current != expected);
 			}
 		}
 
@@ -346,7 +346,7 @@ namespace JalneRia.Defragmentation
 					// The flag has to be set before StartDefrag, because the handler clears it on
 					// FINISHED or STOPPED and the loop below waits on it.
 					defragTaskWaiting = true;
-					drive.statusBarEvent += w;
+					drive.statusBarEvent += statusBarHandlers;
 				    drive.StartDefrag(true, defragStrategy, Priority, defragEndTime);
 					// The handler is attached only after StartDefrag returns. A FINISHED or
 					// STOPPED step raised before that point is missed, and the wait below would
