@@ -34,6 +34,11 @@ namespace JalneRia.GUI.DriveInfo
 
         ~DriveInfoControl()
         {
+            unregisterDriveControls();
+        }
+
+        private void unregisterDriveControls()
+        {
             foreach (DriveControl driveControl in registeredDriveControls)
             {
                 driveControl.DriveSelect -= new DriveSelectionEventHandler(this.showDriveControlInfos);
@@ -136,10 +141,7 @@ namespace JalneRia.GUI.DriveInfo
         {
             if (disposing)
             {
-                foreach (DriveControl driveControl in registeredDriveControls)
-                {
-                    driveControl.DriveSelect -= new DriveSelectionEventHandler(this.showDriveControlInfos);
-                }
+                unregisterDriveControls();
             }
             if (disposing && (components != null))
             {
