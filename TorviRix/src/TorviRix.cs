@@ -442,21 +442,20 @@ namespace TorviRix
 					{
 						MessageBox.Show (this, validationArgs.ErrorMessage, System.Windows.Forms.Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Question);
 					}
-					else
-					{
-						// The editor holds a full DateTime. Its date part comes from the
-						// constructor's DateTime.Now, and only HH:mm is shown.
-						patternCopy.Start = (DateTime)timeEdit1.EditValue;
-						// The edited copy is written back to the original appointment and then
-						// committed, in that order.
-						controller.ApplyRecurrence (patternCopy);
-						controller.ApplyChanges ();
+					// A warning is only shown: the pattern is applied either way, as the task
+					// below is created from the appointment.
+					// The editor holds a full DateTime. Its date part comes from the
+					// constructor's DateTime.Now, and only HH:mm is shown.
+					patternCopy.Start = (DateTime)timeEdit1.EditValue;
+					// The edited copy is written back to the original appointment and then
+					// committed, in that order.
+					controller.ApplyRecurrence (patternCopy);
+					controller.ApplyChanges ();
 
-						// The appointment is added to storage only once per reset cycle.
-						if (!appointmentAdded)
-						{
-							AddAppointment ();
-						}
+					// The appointment is added to storage only once per reset cycle.
+					if (!appointmentAdded)
+					{
+						AddAppointment ();
 					}
 				}
 				else
