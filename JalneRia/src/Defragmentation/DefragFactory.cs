@@ -113,10 +113,9 @@ namespace JalneRia.Defragmentation
                     drives = new List<int>();
                     for (int pos = 0; pos < driveObjects.Count; pos++)
                     {
-                        // && binds tighter than ||. A drive is picked when it is a favourite with
-                        // a highly recommended rating, or when it is merely recommended, whether
-                        // or not it is a favourite.
-                        if (driveObjects[pos].IsFavorite && driveObjects[pos].DefragSuggest == DefragSuggestOpts.defragHighlyRecommended || driveObjects[pos].DefragSuggest == DefragSuggestOpts.defragRecommended)
+                        // A drive is picked when it is a favourite and its defragmentation is
+                        // recommended or highly recommended.
+                        if (driveObjects[pos].IsFavorite && (driveObjects[pos].DefragSuggest == DefragSuggestOpts.defragHighlyRecommended || driveObjects[pos].DefragSuggest == DefragSuggestOpts.defragRecommended))
                             drives.Add(pos);
                     }
                     StartByList(drives, jetSmart);
