@@ -347,11 +347,10 @@ namespace JalneRia.Defragmentation
 					// FINISHED or STOPPED and the loop below waits on it.
 					defragTaskWaiting = true;
 					drive.statusBarEvent += statusBarHandlers;
-				    drive.StartDefrag(true, defragStrategy, Priority, defragEndTime);
-					// The handler is attached only after StartDefrag returns. A FINISHED or
-					// STOPPED step raised before that point is missed, and the wait below would
-					// then never end.
+					// The handler is attached before StartDefrag, so an early FINISHED or STOPPED
+					// step still ends the wait below.
 					drive.ActionStepChanged += stopWaitingForDefragStop;
+				    drive.StartDefrag(true, defragStrategy, Priority, defragEndTime);
 					// This blocks the calling thread until the drive reports FINISHED or STOPPED.
 					// Holding monitor keeps drives one at a time within this task.
 					while (defragTaskWaiting)
